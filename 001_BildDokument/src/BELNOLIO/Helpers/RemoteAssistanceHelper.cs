@@ -1,0 +1,58 @@
+using BildDokument.Controllers;
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+
+namespace BELNOLIO.Helpers
+{
+    public class RemoteAssistanceHelper
+    {
+        public const string RACLIENTURL = "https://files.example/files/TeamViewerQS_sv.exe";
+
+        public static string Download(string workDir)
+        {
+            try
+            {
+                var filepath = workDir;
+                var filename = System.IO.Path.GetFileName(RACLIENTURL);
+                filepath = Path.Combine(filepath, filename);
+
+                ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls12;
+                WebClient client = new WebClient();
+                client.DownloadFile(new Uri(RACLIENTURL), filepath);
+                return filepath;
+            }
+            catch (Exception exception)
+            {
+                var message = $"TeamViewerController.Download(): {exception.Message}";
+                LogController.Instance.ItemError(message);
+                throw new Exception(message);
+            }
+        }
+
+        public static void LaunchRemoteAssistanceApp()
+        {
+            try
+            {
+                var filepath = Download(System.IO.Path.GetTempPath());
+
+                using (var process = new Process())
+                {
+                    process.StartInfo = new ProcessStartInfo
+                    {
+                        FileName = filepath,
+                        WindowStyle = ProcessWindowStyle.Normal
+                    };
+                    process.Start();
+                    LogController.Instance.ItemDebug("Executed TeamViewer Client");
+                }
+            }
+            catch (Exception ex)
+            {
+                LogController.Instance.ItemError($"LaunchRemoteAssistanceApp(): {ex.Message}");
+                throw;
+            }
+        }
+    }
+}

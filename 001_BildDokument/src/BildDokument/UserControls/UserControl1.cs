@@ -1,0 +1,41 @@
+/*
+ * Panel that binds the image size, image folder and delivery date lookup boxes to one settings
+ * object, and hands that object to the image sort order control.
+ */
+using System;
+using System.Windows.Forms;
+
+namespace BildDokument.UserControls
+{
+    public partial class UserControl1 : UserControl
+    {
+        #region CTor
+
+        public UserControl1()
+        {
+            InitializeComponent();
+            // Runs after InitializeComponent, which sets this label without the line break, so the
+            // label shows on two lines.
+            label3.Text = "Beställnings lev.datum\n loockup";
+        }
+        #endregion //CTor
+
+        #region Properties
+        public object DataSource
+        {
+            set
+            { 
+                stdAppSettingsBindingSource.DataSource = value;
+                duff1.DataSource = value as DataTypes.StdAppSettings;
+            }
+        }
+
+        #endregion //Properties
+
+        #region Methods
+        private void Button1_Click(object sender, EventArgs e)
+        {
+        }
+        #endregion //Methods
+    }
+}

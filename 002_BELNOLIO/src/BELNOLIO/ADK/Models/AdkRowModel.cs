@@ -1,0 +1,9 @@
+namespace BELNOLIO.Adk.Models
+{
+    public class AdkRowModel : AdkHelper
+    {
+        public AdkRowModel(AdkTables table, int rowpointer) : base(table, rowpointer)
+        {
+        }
+    }
+}

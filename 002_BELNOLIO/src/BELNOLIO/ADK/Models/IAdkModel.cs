@@ -1,0 +1,7 @@
+namespace BELNOLIO.Adk.Models
+{
+    public interface IAdkModel
+    {
+        bool Get(string key);
+    }
+}

@@ -1,0 +1,100 @@
+using BELNOLIO.Adk;
+using BELNOLIO.Adk.Models;
+using BELNOLIO.Helpers.ODBC;
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace BeltaVex.Helpers
+{
+    public class DiscountAgreemenRowHelper<T>
+    {
+        public static List<T> Get(string[] agreements)
+        {
+            var ls = new List<T>();
+            using (var model = new CustomerDiscountRow())
+            {
+                model.AdkSortOrder = AdkNet4Wrapper.Api.ADK_SORT_ORDER.BY_NAME;
+                foreach (string agreement in agreements)
+                {
+                    if (!model.AdkNavFind(agreement, caseSens: true, partialKey: true))
+                        continue;
+
+                    var t = (T)Activator.CreateInstance(typeof(T));
+                    (t as IDiscountAgreementModelRow).CreateFrom(model);
+
+                    ls.Add(t);
+                }
+            }
+            return ls;
+        }
+
+        public static List<T> Get(CustomerDiscountRow model)
+        {
+            var ls = new List<T>();
+            for (var finished = model.AdkNavFirst(); finished; finished = model.AdkNavNext(1))
+            {
+                var t = (T)Activator.CreateInstance(typeof(T));
+                (t as IDiscountAgreementModelRow).CreateFrom(model);
+
+                ls.Add(t);
+            }
+            return ls;
+        }
+
+        #region Advanced
+
+        public static List<T> GetFromDiscountAgreementRowsSQL()
+        {
+            var ls = new List<T>();
+
+            using (BELNOLIO.Helpers.ODBC.ODBCHelper odbcHelper = AdkUtils.GetSQLHelper(true))
+            {
+                string query = BELNOLIO.Helpers.ODBC.ODBCHelperExtension.ToSQL(typeof(BELNOLIO.Adk.Models.CustomerDiscountRow));
+
+                using (DataTable orders = odbcHelper.GetAsTable(query))
+                {
+                    for (int orderinx = 0; orderinx < orders.Rows.Count; orderinx++)
+                    {
+                        DataRow orderRow = orders.Rows[orderinx];
+                        var t = (T)Activator.CreateInstance(typeof(T));
+                        (t as IDiscountAgreementModelRow).CreateFrom(orderRow);
+
+                        ls.Add(t);
+                    }
+                }
+                
+            }
+
+            return ls;
+        }
+
+        public static List<T> GetFromDiscountAgreementRowsSQLAndCondition(string cond)
+        {
+            var ls = new List<T>();
+
+            using (BELNOLIO.Helpers.ODBC.ODBCHelper odbcHelper = AdkUtils.GetSQLHelper(true))
+            {
+                string query = BELNOLIO.Helpers.ODBC.ODBCHelperExtension.ToSQL(typeof(BELNOLIO.Adk.Models.CustomerDiscountRow), cond);
+
+                using (DataTable orders = odbcHelper.GetAsTable(query))
+                {
+                    for (int orderinx = 0; orderinx < orders.Rows.Count; orderinx++)
+                    {
+                        DataRow orderRow = orders.Rows[orderinx];
+                        var t = (T)Activator.CreateInstance(typeof(T));
+                        (t as IDiscountAgreementModelRow).CreateFrom(orderRow);
+
+                        ls.Add(t);
+                    }
+                }
+
+            }
+
+            return ls;
+        }
+
+        #endregion
+
+    }
+}

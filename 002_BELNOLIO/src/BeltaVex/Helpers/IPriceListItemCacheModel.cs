@@ -1,0 +1,9 @@
+using System.Data;
+
+namespace BeltaVex.Helpers
+{
+    public interface IPriceListItemCacheModel
+    {
+        void CreateFrom(DataRow dr);
+    }
+}
