@@ -42,7 +42,7 @@ public class licenseinformation {
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="net.belnolio.licens")]
 public class tvalidationresponse {
     
-    private Application appField;
+    private app appField;
     
     private Authorization authField;
     
@@ -55,7 +55,7 @@ public class tvalidationresponse {
     private string asdemoField;
     
     [System.Xml.Serialization.XmlElementAttribute("app")]
-    public Application AppInfo {
+    public app AppInfo {
         get {
             return this.appField;
         }
@@ -117,7 +117,7 @@ public class tvalidationresponse {
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Xml.Serialization.XmlTypeAttribute("app", Namespace="net.belnolio.licens")]
-public class Application {
+public class app {
     
     private string appnameField;
     

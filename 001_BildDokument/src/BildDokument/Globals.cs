@@ -105,7 +105,7 @@ namespace BildDokument
 			string adostring = string.Empty;
 			// Passes true only for SQL Server authentication, so every other mode asks for the
 			// other kind of connection string.
-			if (Instance.Settings.CompanySQLAuthMode == IntegrationSqlAuthModes.SqlServerAuth)
+			if (Instance.Settings.CompanySQLAuthMode == IntegrationSqlAuthModes.SQLUser)
 				adostring = AdkUtils.GetCurrentCompanyConnectionString(true);
 			else
 				adostring = AdkUtils.GetCurrentCompanyConnectionString(false);

@@ -36,7 +36,7 @@ namespace BildDokument.Controllers
 
         public void Init ()
         {
-            this.adkaccount = new AdkHelper (AdkTables.Account);
+            this.adkaccount = new AdkHelper (AdkTables.Accounts);
             this.adkaccount.AdkSortOrder = AdkNet4Wrapper.Api.ADK_SORT_ORDER.NAME301;
         }
 

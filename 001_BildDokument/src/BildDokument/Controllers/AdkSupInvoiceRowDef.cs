@@ -105,7 +105,7 @@ namespace BildDokument.Controllers
 
         public void Store(int pntr)
         {
-            var helper = new AdkHelper(AdkTables.SupplierInvoiceRows, pntr);
+            var helper = new AdkHelper(AdkTables.SupplierInvoicerows, pntr);
 
             helper.SetAsString(14, txt);
             helper.SetAsString(9, amount.ToString("0.##"));

@@ -5,7 +5,7 @@
  */
 using BELNOLIO.Adk;
 using BildDokument.Models;
-using AdkNet4Wrapper.Api;
+using static AdkNet4Wrapper.Api;
 
 namespace BildDokument.Controllers
 {
@@ -29,7 +29,7 @@ namespace BildDokument.Controllers
 
         public void Init ()
         {
-            this.adkCurrency = new AdkHelper (AdkTables.Currency);
+            this.adkCurrency = new AdkHelper (AdkTables.Currencies);
             this.adkCurrency.AdkSortOrder = ADK_SORT_ORDER.CURRENCY301;
         }
 

@@ -18,7 +18,7 @@ namespace BildDokument.Controllers
         public PriceListController()
         {
             this.cache = new Dictionary<string, PriceListModelCache>();
-            this.helper = new AdkHelper(AdkTables.Price_List);
+            this.helper = new AdkHelper(AdkTables.PriceLists);
             this.helper.AdkSortOrder = Api.ADK_SORT_ORDER.pli_ckey;
         }
 
@@ -62,7 +62,7 @@ namespace BildDokument.Controllers
 
         public PriceListModelCache[] GetAllPriceLists()
         {
-            using (var h = new AdkHelper(AdkTables.Price_List))
+            using (var h = new AdkHelper(AdkTables.PriceLists))
             {
                 h.AdkSortOrder = Api.ADK_SORT_ORDER.pli_ckey;
 

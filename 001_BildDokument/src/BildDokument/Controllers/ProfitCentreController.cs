@@ -31,7 +31,7 @@ namespace BildDokument.Controllers
 
         public void Init ()
         {
-            this.adkaccount = new AdkHelper (AdkTables.ProfitCentre);
+            this.adkaccount = new AdkHelper (AdkTables.ProfitCentres);
             this.adkaccount.AdkSortOrder = AdkNet4Wrapper.Api.ADK_SORT_ORDER.PROFITCENTRE301;
         }
 

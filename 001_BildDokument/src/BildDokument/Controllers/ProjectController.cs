@@ -33,7 +33,7 @@ namespace BildDokument.Controllers
 
         public void Init ()
         {
-            this.adkproject = new AdkHelper (AdkTables.Project);
+            this.adkproject = new AdkHelper (AdkTables.Projects);
             this.adkproject.AdkSortOrder = AdkNet4Wrapper.Api.ADK_SORT_ORDER.PROJECT301;
         }
 

@@ -3,7 +3,6 @@
  * LEVGRP, each with its own sort order, plus a country-code normaliser that maps codes through a
  * table and falls back to "SE".
  */
-using AdkNet4Wrapper.Api.Classes;
 using BELNOLIO.Adk;
 using System;
 using System.Collections.Generic;
@@ -33,9 +32,9 @@ namespace BildDokument.Controllers
         /// </summary>
         public void Init()
         {
-            adkCustomer = new AdkHelper(AdkTables.KUND);
+            adkCustomer = new AdkHelper(AdkTables.Customer);
             adkCustomer.AdkSortOrder = AdkNet4Wrapper.Api.ADK_SORT_ORDER.ADK_ARENR_OCH_PLTYP;
-            adkSupplier = new AdkHelper(AdkTables.LEVGRP);
+            adkSupplier = new AdkHelper(AdkTables.Supplier);
             adkSupplier.AdkSortOrder = AdkNet4Wrapper.Api.ADK_SORT_ORDER.ADK_PLTYP_OCH_NR;
         }
 

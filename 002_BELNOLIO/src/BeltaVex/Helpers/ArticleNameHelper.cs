@@ -1,5 +1,4 @@
-using AdkNet4Wrapper.Api;
-using BeltaVex.Models;
+using static AdkNet4Wrapper.Api;
 using System;
 using System.Collections.Generic;
 using System.Data;

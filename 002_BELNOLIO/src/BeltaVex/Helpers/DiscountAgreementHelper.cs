@@ -17,7 +17,7 @@ namespace BeltaVex.Helpers
                 model.AdkSortOrder = AdkNet4Wrapper.Api.ADK_SORT_ORDER.BY_CODE;
                 foreach (string agreement in agreements)
                 {
-                    if (!model.AdkNavFind(agreement, caseSens: true, partialKey: true))
+                    if (!model.AdkNavFind(agreement, true, true))
                         continue;
 
                     var t = (T)Activator.CreateInstance(typeof(T));

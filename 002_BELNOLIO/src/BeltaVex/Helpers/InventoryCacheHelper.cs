@@ -1,4 +1,3 @@
-using BeltaVex.Models;
 using BELNOLIO.Adk.Models;
 using System;
 using System.Collections.Generic;

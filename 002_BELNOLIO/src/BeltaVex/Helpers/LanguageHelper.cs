@@ -1,4 +1,3 @@
-using BeltaVex.Models;
 using BELNOLIO.Adk;
 using BELNOLIO.Adk.Models;
 using BELNOLIO.Helpers.ODBC;

@@ -19,7 +19,7 @@ namespace BeltaVex.Helpers
                 
                 foreach (string purchasePrice in purchaseprices)
                 {
-                    if (!model.AdkNavFind(purchasePrice, caseSens: true, partialKey: true))
+                    if (!model.AdkNavFind(purchasePrice, true, true))
                         continue;
                     var t = (T)Activator.CreateInstance(typeof(T));
                     (t as IPurchasePriceItemModel).CreateFrom(model);

@@ -364,7 +364,7 @@ namespace BELNOLIO.License
 				{
 					// create validation data
 					tvalidationresponse valinfo = new tvalidationresponse();
-					valinfo.AppInfo = new Application();
+					valinfo.AppInfo = new app();
 					valinfo.AppInfo.appname = res.app.appname;
 					valinfo.AppInfo.users = res.app.users;
 					valinfo.AppInfo.version = res.app.version;

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Text;
 using AdkNet4Wrapper;
-using BELNOLIO.Adk.Extensions;
-using BELNOLIO.Adk.Filters;
 using BELNOLIO.Adk.Models;
 
 namespace BELNOLIO.Adk.Models

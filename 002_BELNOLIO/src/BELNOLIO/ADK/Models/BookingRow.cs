@@ -1,5 +1,4 @@
 using BELNOLIO.Adk.Attributes;
-using BELNOLIO.SerialConvert;
 using System;
 
 namespace BELNOLIO.Adk.Models

@@ -1,5 +1,5 @@
 using AdkNet4Wrapper;
-using AdkNet4Wrapper.Api;
+using static AdkNet4Wrapper.Api;
 using BELNOLIO.Adk.Attributes;
 using System;
 

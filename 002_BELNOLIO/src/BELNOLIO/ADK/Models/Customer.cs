@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using BELNOLIO.Adk.Attributes;
-using AdkNet4Wrapper.Api;
+using static AdkNet4Wrapper.Api;
 
 namespace BELNOLIO.Adk.Models
 {

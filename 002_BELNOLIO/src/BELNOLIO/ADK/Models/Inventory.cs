@@ -162,7 +162,7 @@ namespace BELNOLIO.Adk.Models
         {
             using (Inventory inv = new Inventory())
             {
-                if (!inv.AdkNavFind(articleno, find_by_key: true, exact: true))
+                if (!inv.AdkNavFind(articleno, true, true))
                     throw new Exception("Hittade inte artikel i inventeringsunderlaget:" + articleno);
                 SetInventoryDate(inv, dt);                
             }

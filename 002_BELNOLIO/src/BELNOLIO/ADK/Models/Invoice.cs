@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BELNOLIO.Adk.Attributes;
-using BELNOLIO.Adk.Helpers;
 
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;

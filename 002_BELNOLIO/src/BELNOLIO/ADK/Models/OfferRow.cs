@@ -1,5 +1,4 @@
 using BELNOLIO.Adk.Attributes;
-using BELNOLIO.Adk.Misc;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;

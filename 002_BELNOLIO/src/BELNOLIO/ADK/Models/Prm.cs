@@ -232,7 +232,7 @@ namespace BELNOLIO.Adk.Models {
                 CountryCode = Code_of_country,
                 CountryName = Country,
                 GS1LocNo = Eanloc,
-                AddressType = AddressType.Invoice
+                AddressType = (int)Address.AddressTypes.InvoiceAddress
             };
         }
 
@@ -249,7 +249,7 @@ namespace BELNOLIO.Adk.Models {
                 CountryCode = Delivery_code_of_country,
                 CountryName = Delivery_country,
                 GS1LocNo = Delivery_eanloc,
-                AddressType = AddressType.Delivery
+                AddressType = (int)Address.AddressTypes.DeliveryAddress
             };
         }
     }

@@ -1,6 +1,5 @@
 using AdkNet4Wrapper;
 using BELNOLIO.Adk.Attributes;
-using BELNOLIO.SerialConvert;
 using System;
 using System.Collections.Generic;
 

@@ -1,5 +1,4 @@
 using BELNOLIO.Adk.Attributes;
-using BELNOLIO.SerialConvert;
 namespace BELNOLIO.Adk.Models
 {
 	[AdminDBTableName("ARTRAD")]
