@@ -5,8 +5,13 @@
  * Source names a folder (the company folder, or the common-files folder), whose Data.sqlite is the
  * database; when that file is missing it is made from the folder's Data.sql. Parameters are
  * positional "?" and bound in order, whatever their names; "[dbo]." is dropped from table names.
+ * Two SQLite differences from SQL Server are evened out: UPPER folds all letters (SQLite's own
+ * folds only A-Z, so "Upper(benaemn) like Upper('trä%')" missed "Träskruv"), and a DateTime
+ * parameter is bound as text in the form the dates are stored ('yyyy-MM-dd', with " HH:mm:ss"
+ * only when it has a time), because SQLite compares the texts.
  */
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
@@ -16,6 +21,11 @@ namespace System.Data.OleDb
     public class OleDbConnection : IDisposable
     {
         private SqliteConnection sqlite;
+
+        static OleDbConnection()
+        {
+            SqliteFunction.RegisterFunction(typeof(UnicodeUpper));
+        }
 
         public OleDbConnection(string connectionString)
         {
@@ -120,7 +130,15 @@ namespace System.Data.OleDb
             var cmd = new SqliteCommand(sql, Connection.Sqlite);
             foreach (var parameter in Parameters)
             {
-                cmd.Parameters.Add(new SqliteParameter { Value = parameter.Value ?? DBNull.Value });
+                object value = parameter.Value ?? DBNull.Value;
+                if (value is DateTime)
+                {
+                    // Mono.Data.Sqlite would bind "2026-12-10 00:00:00", which sorts after the stored
+                    // "2026-12-10", so "datum >= ?" would leave out the first day.
+                    var date = (DateTime)value;
+                    value = date.ToString(date.TimeOfDay == TimeSpan.Zero ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+                }
+                cmd.Parameters.Add(new SqliteParameter { Value = value });
             }
             return cmd;
         }
@@ -177,6 +195,23 @@ namespace System.Data.OleDb
 
         public void Dispose()
         {
+        }
+    }
+
+    /// <summary>
+    /// UPPER for all letters (SQL Server's UPPER folds å, ä and ö too), in place of SQLite's own.
+    /// </summary>
+    [SqliteFunction(Name = "UPPER", Arguments = 1, FuncType = FunctionType.Scalar)]
+    internal class UnicodeUpper : SqliteFunction
+    {
+        public override object Invoke(object[] args)
+        {
+            object value = args[0];
+            if (value == null || value is DBNull || value is byte[])
+            {
+                return value;
+            }
+            return Convert.ToString(value, CultureInfo.InvariantCulture).ToUpperInvariant();
         }
     }
 }

@@ -16,11 +16,22 @@ namespace BildDokument.Tests
     {
         public static readonly string Root = FindRoot();
 
-        public static string Copy()
+        public static string Copy(string folder = "Company")
         {
             string target = Path.Combine(Path.GetTempPath(), "BildDokumentTest", Guid.NewGuid().ToString("N"));
-            CopyFolder(Path.Combine(Root, "stubs", "demo", "Company"), target);
+            CopyFolder(Path.Combine(Root, "stubs", "demo", folder), target);
             return target;
+        }
+
+        /// <summary>
+        /// Points the library's SQL helpers at copies of the demo company and its common files.
+        /// </summary>
+        public static string InitSql()
+        {
+            string company = Copy();
+            AdkUtils.InitDefaultSQLHelper(company);
+            AdkUtils.InitCommonFilesHelper(Copy("Common"), company);
+            return company;
         }
 
         /// <summary>Connects the ADK to a copy of the demo company; dispose to disconnect.</summary>

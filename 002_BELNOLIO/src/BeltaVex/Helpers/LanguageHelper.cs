@@ -13,7 +13,7 @@ namespace BeltaVex.Helpers
     {
         public static void AddLanguageBySQL(string code, bool iso, string name)
         {
-            using (ODBCHelper sqlhelper = AdkUtils.GetCommonFilesSQLHelper())
+            using (ODBCHelper sqlhelper = AdkUtils.GetCommonFilesSQLHelper(true))
             {
                 var q = "INSERT INTO[dbo].[SPRAK] (SPRAAKKOD ,BENAEMN, ISO) VALUES (?, ?, ? ) ";
                 var cmd = new OleDbCommand(q, sqlhelper.Connection);

@@ -1,0 +1,69 @@
+using System;
+using System.Data;
+using System.Linq;
+using BELNOLIO.Adk;
+using BELNOLIO.Helpers.ODBC;
+using BeltaVex.Helpers;
+using BildDokument.Helpers;
+using Xunit;
+
+namespace BildDokument.Tests
+{
+    public class SqlTests
+    {
+        public SqlTests()
+        {
+            DemoCompany.InitSql();
+        }
+
+        private static string[] Search(SearchArticleHelper search)
+        {
+            using (ODBCHelper sql = AdkUtils.GetSQLHelper())
+            using (DataTable t = sql.GetAsTable(search.CreateQuery().Query))
+            {
+                return t.Select().Select(row => row[0].ToString().Trim()).ToArray();
+            }
+        }
+
+        [Fact]
+        public void TheArticleSearchFiltersTheDemoArticles()
+        {
+            Assert.Equal(new[] { "100", "101", "200", "201", "300" }, Search(new SearchArticleHelper()));
+            Assert.Equal(new[] { "200", "201" }, Search(new SearchArticleHelper { ArticleFrom = "2" }));
+            Assert.Equal(new[] { "101", "200" }, Search(new SearchArticleHelper { ArticleFrom = "101", ArticleTo = "200" }));
+            Assert.Equal(new[] { "200", "201" }, Search(new SearchArticleHelper { ArticleGroupFrom = "VERK" }));
+            Assert.Equal(new[] { "100", "101" }, Search(new SearchArticleHelper { ArticleGroupFrom = "FAST", ArticleGroupTo = "FAST" }));
+            Assert.Equal(new[] { "100" }, Search(new SearchArticleHelper { NameStartsWith = "träskr" }));
+        }
+
+        [Fact]
+        public void HelpersReadTheCompanyAndTheCommonDatabase()
+        {
+            var centres = ProfitCentreHelper<ProfitCentreLM>.GetBySQL();
+            Assert.Contains(centres, c => c.Code == "NORR");
+
+            using (DataTable currencies = CurrencyHelper<object>.GetAllBySQLAsTable())
+            {
+                Assert.Equal(new[] { "EUR", "SEK", "USD" }, currencies.Select().Select(r => r[0].ToString().Trim()).OrderBy(c => c));
+            }
+        }
+
+        [Fact]
+        public void TheLanguageInsertBindsItsParametersInOrder()
+        {
+            LanguageHelper<LanguageLookupModel>.AddLanguageBySQL("de", true, "Tyska");
+            var german = LanguageHelper<LanguageLookupModel>.GetAllBySQL().Single(l => l.Code == "DE");
+            Assert.Equal("Tyska", german.Text);
+        }
+
+        [Fact]
+        public void AQueryOnATableThatDoesNotExistFailsWithTheDatabasesError()
+        {
+            using (ODBCHelper sql = AdkUtils.GetSQLHelper())
+            {
+                var ex = Assert.ThrowsAny<Exception>(() => sql.GetAsTable("select * from finnsinte where x = ?", 1));
+                Assert.Contains("finnsinte", ex.Message);
+            }
+        }
+    }
+}
