@@ -49,6 +49,10 @@ namespace BildDokument.Tests
             {
                 File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
             }
+            foreach (string folder in Directory.GetDirectories(from))
+            {
+                CopyFolder(folder, Path.Combine(to, Path.GetFileName(folder)));
+            }
         }
 
         private static string FindRoot()

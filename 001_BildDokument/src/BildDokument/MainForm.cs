@@ -77,6 +77,7 @@ namespace BildDokument
         public MainForm()
         {
             InitializeComponent();
+            dockPanel.Theme = new PlainTheme();
         }
 
 

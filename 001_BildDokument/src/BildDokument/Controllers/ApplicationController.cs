@@ -12,7 +12,6 @@ namespace BildDokument.Controllers
     using BildDokument.DataTypes;
     using BildDokument.Helpers;
     using BildDokument.Models;
-    using BildDokument.ReportHelpers;
 
     using BELNOLIO.Adk;
 
@@ -117,6 +116,16 @@ namespace BildDokument.Controllers
                 job = new OfferJob();
                 job.Settings = (OfferSettings)task.Clone();
             }
+            else if (typeof(OfferCustom1Settings).IsInstanceOfType(task))
+            {
+                job = new OfferCustom1Job();
+                job.Settings = (OfferCustom1Settings)task.Clone();
+            }
+            else if (typeof(PriceListJobSettings).IsInstanceOfType(task))
+            {
+                job = new PriceListJob();
+                job.Settings = (PriceListJobSettings)task.Clone();
+            }
 
             return job;
         }
@@ -160,6 +169,10 @@ namespace BildDokument.Controllers
             else if (typeof(BookingJob).IsInstanceOfType(job))
             {
                 RunJob((BookingJob)job);
+            }
+            else if (typeof(PriceListJob).IsInstanceOfType(job))
+            {
+                RunJob((PriceListJob)job);
             }
             else
             {
@@ -373,9 +386,9 @@ namespace BildDokument.Controllers
                                 {
                                     doc.BookData = new BookingInfo[]
                                                                     {
-                                                                        new BookingInfo { BookingNo = 0, Date = DateTime.Today, Qty = 0, QtyInStock = doc.Available },
-                                                                        new BookingInfo { BookingNo = 0, Date = DateTime.Today, Qty = 0, QtyInStock = doc.Available },
-                                                                        new BookingInfo { BookingNo = 0, Date = DateTime.Today, Qty = 0, QtyInStock = doc.Available },
+                                                                        new BookingInfo { BookingNo = 0, Date = DateTime.Today, Qty = 0, QtyInStock = (decimal)doc.Available },
+                                                                        new BookingInfo { BookingNo = 0, Date = DateTime.Today, Qty = 0, QtyInStock = (decimal)doc.Available },
+                                                                        new BookingInfo { BookingNo = 0, Date = DateTime.Today, Qty = 0, QtyInStock = (decimal)doc.Available },
                                                                     };
                                 }
                                 else if (doc.BookData.Count() == 1)
@@ -1088,7 +1101,7 @@ namespace BildDokument.Controllers
                     var data = (from num in pric.GetAllArticlesInPriceList(job.PriceList) orderby num.ArticleNo.ToUpper() select num).ToArray();
 
                     var entriesDict = data.GroupBy(x => x.ArticleNo).Select(y => y.First()).ToDictionary(w => w.ArticleNo.ToUpper());
-                    foreach (string artno in (from num in (from x in data select x.ArticleNo.ToUpper()) select num).ToArray())
+                    foreach (string artno in (from num in (from x in data select x.ArticleNo.ToUpper()) select num).Distinct().ToArray())
                     {
                         try
                         {
@@ -1421,8 +1434,9 @@ namespace BildDokument.Controllers
                     email.Export = pdf;
                     if (string.IsNullOrEmpty(job.Settings.EmailRecipient))
                     {
-                        // let the user choose 
-                        email.ShowDialog();
+                        // let the user choose, then send
+                        if (email.ShowDialog() == DialogResult.OK)
+                            email.SendEmail(frx);
                     }
                     else
                     {

@@ -2,6 +2,7 @@ using BildDokument.DataTypes;
 using BildDokument.Helpers;
 using BildDokument.Models;
 using BELNOLIO.Adk;
+using BELNOLIO.Adk.Models;
 using System;
 using System.Collections.Generic;
 using System.Collections.Generic;
@@ -60,6 +61,39 @@ namespace BildDokument.Controllers
             {
                 LogController.Log.Debug(nameof(GetArticleNumbers), ex);
                 throw;
+            }
+        }
+
+        /// <summary>
+        /// The article's register record, which the caller disposes. An unknown number throws.
+        /// </summary>
+        public Article GetArticle(string articleNo)
+        {
+            var article = new Article();
+            if (!article.AdkNavFind(articleNo, true, true))
+            {
+                article.Dispose();
+                throw new Exception("Hittade inte artikel " + articleNo);
+            }
+
+            return article;
+        }
+
+        /// <summary>
+        /// A copy of the article that outlives its record: each ArticleModel property is read from
+        /// the Article property of the same name.
+        /// </summary>
+        public static ArticleModel GetArticle_FromVismaModel(string articleNo)
+        {
+            using (var article = new ArticleController().GetArticle(articleNo))
+            {
+                var model = new ArticleModel();
+                foreach (var property in typeof(ArticleModel).GetProperties())
+                {
+                    property.SetValue(model, typeof(Article).GetProperty(property.Name).GetValue(article, null), null);
+                }
+
+                return model;
             }
         }
 

@@ -1,5 +1,5 @@
 /*
- * Holds one supplier-invoice handle for the application. Init creates a new AdkSupInvoice,
+ * Holds one supplier-invoice handle for the application. Init creates a new SupplierInvoice,
  * replacing any earlier one. Close drops the reference by setting it to null.
  */
 namespace BildDokument.Controllers
@@ -7,7 +7,7 @@ namespace BildDokument.Controllers
     class PurchaseInvoiceController
     {
         private static PurchaseInvoiceController instance;
-        private AdkSupInvoice adkSupInvoice;
+        private BELNOLIO.Adk.Models.SupplierInvoice adkSupInvoice;
 
         public static PurchaseInvoiceController Instance
         {
@@ -24,7 +24,7 @@ namespace BildDokument.Controllers
 
         public void Init ()
         {
-            this.adkSupInvoice = new AdkSupInvoice ();
+            this.adkSupInvoice = new BELNOLIO.Adk.Models.SupplierInvoice ();
         }
 
         public void Close ()

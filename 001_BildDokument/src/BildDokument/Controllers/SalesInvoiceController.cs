@@ -1,5 +1,5 @@
 /*
- * Keeps one lazily created controller whose MakeOpen gives it an AdkInvoice to work with.
+ * Keeps one lazily created controller whose MakeOpen gives it an Invoice to work with.
  */
 namespace BildDokument.Controllers
 {
@@ -7,7 +7,7 @@ namespace BildDokument.Controllers
     {
         private static SalesInvoiceController instance;
 
-        private AdkInvoice adkInvoice;
+        private BELNOLIO.Adk.Models.Invoice adkInvoice;
 
         public static SalesInvoiceController Instance
         {
@@ -20,12 +20,12 @@ namespace BildDokument.Controllers
         }
 
         /// <summary>
-        /// Each call builds a new AdkInvoice and drops the previous one, so nothing held by the
+        /// Each call builds a new Invoice and drops the previous one, so nothing held by the
         /// earlier handler carries over.
         /// </summary>
         public void MakeOpen()
         {
-            adkInvoice = new AdkInvoice();
+            adkInvoice = new BELNOLIO.Adk.Models.Invoice();
         }
 
         public bool Store(Interfaces.ICSInvoice doc)

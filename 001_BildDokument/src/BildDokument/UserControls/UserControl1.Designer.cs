@@ -82,6 +82,7 @@ namespace BildDokument.UserControls
             this.button1.TabIndex = 7;
             this.button1.Text = "Bläddra";
             this.button1.UseVisualStyleBackColor = true;
+            this.button1.Click += new System.EventHandler(this.Button1_Click);
             // 
             // bestLevDatumLoockUp
             // 

@@ -1,6 +1,7 @@
 /*
  * Panel that binds the image size, image folder and delivery date lookup boxes to one settings
- * object, and hands that object to the image sort order control.
+ * object, and hands that object to the image sort order control. Bläddra writes the chosen folder
+ * into the image folder setting.
  */
 using System;
 using System.Windows.Forms;
@@ -35,6 +36,12 @@ namespace BildDokument.UserControls
         #region Methods
         private void Button1_Click(object sender, EventArgs e)
         {
+            if (DialogResult.OK == folderBrowserDialog1.ShowDialog())
+            {
+                ((DataTypes.StdAppSettings)stdAppSettingsBindingSource.DataSource).DefaultImageFolder = folderBrowserDialog1.SelectedPath;
+                // The property was set on the object itself, so the bound box rereads it only after this reset.
+                stdAppSettingsBindingSource.ResetBindings(false);
+            }
         }
         #endregion //Methods
     }
