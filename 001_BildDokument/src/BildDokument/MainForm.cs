@@ -316,6 +316,8 @@ namespace BildDokument
             try
             {
                 FormStorage.DisposeForms();
+                // Under Mono a tray icon left to its finalizer talks to a display already gone.
+                TrayIcon.Dispose();
             }
             catch
             {
@@ -403,6 +405,11 @@ namespace BildDokument
                                     pr.ProfileDisplayName),
                                     string.Format(@"/action printnamed /template {0:s} /id %U /register %R /vismapath %F", pr.ProfileName)));
                             }
+
+                            // Each pair becomes an entry of the accounting system's menu, found
+                            // again by its title, under a menu of the program's own.
+                            foreach (var item in visperlist)
+                                BELNOLIO.Adk.AdkUtils.InstallVismaIntegrationKey(AssemblyInfo.Title, AssemblyInfo.Title, Application.ExecutablePath, item.Value, item.Key, null, item.Key);
                         }
                         catch (Exception ex)
                         {

@@ -37,7 +37,7 @@ namespace BildDokument.Controllers
                     new ArticleSettings { ProfileName = "Artiklar", Query = "select artnr from art order by artnr", Preview = true },
                     new ArticleSettingsCustom1 { ProfileName = "Lagerlista", Preview = true },
                     new OfferSettings { ProfileName = "Offert", Preview = true },
-                    new OfferCustom1Settings { ProfileName = "Grupperad offert", Preview = true },
+                    new OfferCustom1Settings { ProfileName = "Gruppoffert", Preview = true },
                     new OrderSettings { ProfileName = "Order", Preview = true },
                     new BookingSettings { ProfileName = "Beställning", Preview = true },
                     new PriceListJobSettings { ProfileName = "Prislista", Preview = true } });

@@ -24,12 +24,15 @@ namespace BildDokument.DataTypes
 
         protected static string CreateFilename(string doknr)
         {
+            // A name given with its extension, as /pdf offert.pdf does, keeps it as it is.
+            if (doknr.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase))
+                return doknr;
             return string.Format("{0}.pdf", doknr);
         }
 
         /// <summary>
         /// Replaces %id% with identity and %datum% with today's date as yyyyMMdd, matching case
-        /// exactly, then adds .pdf, so "order_%id%" with 42 gives "order_42.pdf".
+        /// exactly, then adds .pdf where missing, so "order_%id%" with 42 gives "order_42.pdf".
         /// </summary>
         protected static string CreateFilename(string template, string identity)
         {

@@ -374,7 +374,7 @@ namespace BELNOLIO.Adk {
 			if (removeItem && myMenuItem != null) {
 				menu.RemoveChild(myMenuItem);
 				myMenuItem = null;
-				if ((!string.IsNullOrWhiteSpace(subfolder)) && (menu.ChildNodes.Count == 0)) {
+				if ((!string.IsNullOrWhiteSpace(subfolder)) && (menu.SelectNodes("MenuItem").Count == 0)) {
 					menu.ParentNode.RemoveChild(menu);
 				}
 			} else {

@@ -50,7 +50,8 @@ namespace BildDokument.Utils.Pipes
                             {
                                 if (index < 30)
                                 {
-                                    args[index] = temp;
+                                    // PipeClient ends each argument with a space.
+                                    args[index] = temp.TrimEnd();
                                     index++;
                                 }
                             }

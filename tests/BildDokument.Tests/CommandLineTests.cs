@@ -1,0 +1,94 @@
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Xml.Linq;
+using BELNOLIO.Adk;
+using BildDokument.Controllers;
+using BildDokument.DataTypes;
+using BildDokument.Helpers;
+using BildDokument.Utils.Pipes;
+using Xunit;
+
+namespace BildDokument.Tests
+{
+    public class CommandLineTests
+    {
+        private static ApplicationCommandLines Parse(params string[] args)
+        {
+            return ApplicationCommandLines.Parse(new[] { "BildDokument.exe" }.Concat(args).ToArray());
+        }
+
+        [Fact]
+        public void ParseReadsEachSwitchWithItsOptionalValue()
+        {
+            var cmd = Parse("/action", "printnamed", "/template", "Offert", "/id", "1001", "/pdf", "offert.pdf", "/print", "Skrivare 2", "/email", "kund@example.test", "/preview", "/nogui", "/shutdown");
+            Assert.Equal("Offert", cmd.TemplateName);
+            Assert.Equal("1001", cmd.DocumentNumber);
+            Assert.True(cmd.Pdf && cmd.Print && cmd.Email && cmd.Preview && cmd.DisableGui && cmd.Shutdown);
+            Assert.Equal("offert.pdf", cmd.PdfFilename);
+            Assert.Equal("Skrivare 2", cmd.PrinterName);
+            Assert.Equal("kund@example.test", cmd.EmailRecipient);
+
+            cmd = Parse("/pdf", "/print", "/email");
+            Assert.True(cmd.Pdf && cmd.Print && cmd.Email);
+            Assert.Equal("", cmd.PdfFilename + cmd.PrinterName + cmd.EmailRecipient);
+
+            cmd = Parse(" /pdf ", "fil.pdf", "/PRINT", "/Template", "Order", "/install");
+            Assert.True(cmd.Pdf && cmd.Install && !cmd.Print);
+            Assert.Equal("fil.pdf", cmd.PdfFilename);
+            Assert.Equal("Order", cmd.TemplateName);
+        }
+
+        [Fact]
+        public void ACommandHandedOverThePipeIsQueuedAndAnnounced()
+        {
+            int announced = 0;
+            ApplicationCommandLines.CommandQueue.Clear();
+            ApplicationCommandLines.onNewCommand = () => announced++;
+            PipeServer.PipeName = "BildDokumentTest" + Path.GetRandomFileName();
+            PipeServer.StartNewPipes = true;
+            PipeServer.StartPipe();
+            try
+            {
+                PipeClient.SendCommand(PipeServer.PipeName);
+                for (int i = 0; i < 50 && announced == 0; i++) Thread.Sleep(100);
+                Assert.Equal(1, announced);
+                Assert.Single(ApplicationCommandLines.CommandQueue);
+            }
+            finally
+            {
+                PipeServer.KillPipeThread();
+                ApplicationCommandLines.onNewCommand = null;
+                ApplicationCommandLines.CommandQueue.Clear();
+            }
+        }
+
+        [Fact]
+        public void InstallAddsAMenuEntryOnceAndRemovesIt()
+        {
+            AdkUtils.CommonFiles = DemoCompany.Copy("Common");
+            string file = Path.Combine(AdkUtils.CommonFiles, "DynamicMenu.xml");
+            for (int i = 0; i < 2; i++)
+                AdkUtils.InstallVismaIntegrationKey("BildDokument", "BildDokument", "/prog/BildDokument.exe", "/action printnamed /template Offert", "Offert - Offert", null, "Offert - Offert");
+            var item = XDocument.Load(file).Descendants("MenuItem").Single();
+            Assert.Equal("/action printnamed /template Offert", (string)item.Attribute("Parameters"));
+            Assert.Equal("BildDokument", (string)item.Parent.Attribute("App"));
+
+            AdkUtils.InstallVismaIntegrationKey("BildDokument", "BildDokument", "", "", "", null, "Offert - Offert", true);
+            Assert.Empty(XDocument.Load(file).Descendants("Menu"));
+            AdkUtils.CommonFiles = null;
+        }
+
+        [Fact]
+        public void SetupPreparesAnEmptyDataFolder()
+        {
+            string data = Path.Combine(DemoCompany.Copy("Common"), "Ny");
+            Properties.Settings.Default["DataPath"] = data;
+            SetupController.Setup();
+            Assert.True(Directory.Exists(Path.Combine(data, "Pdf")));
+            var settings = StdAppSettings.DeserializeFromXML(Path.Combine(data, Defs.SettingsFilename)).Single();
+            Assert.Contains(settings.Templates, t => t is OfferSettings && t.ProfileName == "Offert");
+            Assert.Equal(7, settings.Templates.Select(t => t.GetType()).Distinct().Count());
+        }
+    }
+}
