@@ -506,7 +506,8 @@ namespace AdkNet4Wrapper
             if (t.Key.Length == 1 && b.V[t.Key[0]] is double d && d == 0)
                 b.V[t.Key[0]] = list.Count == 0 ? 1.0 : list.Max(r => (double)r.V[t.Key[0]]) + 1;
             foreach (var k in t.Key) if (b.V[k] is string s && s.Trim().Length == 0) return E(EmptyKey, t.Id, k);
-            if (ByKey(t, b.V) != null) return E(DuplicateKey, t.Id);
+            // adding an article the stock-taking basis (Inventory) already holds changes that article's record
+            if (ByKey(t, b.V) != null) return t.Name == "Inventory" ? Update(h) : E(DuplicateKey, t.Id);
             var rec = new Rec { V = (object[])b.V.Clone() };
             if (t.RowTable >= 0) rec.Rows = RowsOf(b);
             Stamp(t, rec.V);

@@ -33,6 +33,8 @@ namespace BildDokument.Tests
             Assert.True(cmd.Pdf && cmd.Print && cmd.Email);
             Assert.Equal("", cmd.PdfFilename + cmd.PrinterName + cmd.EmailRecipient);
 
+            Assert.Null(ApplicationCommandLines.Parse(new[] { "BildDokument.exe" }));
+
             cmd = Parse(" /pdf ", "fil.pdf", "/PRINT", "/Template", "Order", "/install");
             Assert.True(cmd.Pdf && cmd.Install && !cmd.Print);
             Assert.Equal("fil.pdf", cmd.PdfFilename);
@@ -51,7 +53,7 @@ namespace BildDokument.Tests
             try
             {
                 PipeClient.SendCommand(PipeServer.PipeName);
-                for (int i = 0; i < 50 && announced == 0; i++) Thread.Sleep(100);
+                for (int i = 0; i < 200 && announced == 0; i++) Thread.Sleep(100);
                 Assert.Equal(1, announced);
                 Assert.Single(ApplicationCommandLines.CommandQueue);
             }

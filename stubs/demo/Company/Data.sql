@@ -26,7 +26,7 @@ INSERT INTO RESENH VALUES ('A', 'STHLM', 'Butik Stockholm'), ('A', 'NORR', 'Regi
 CREATE TABLE PROJ (PROJEKT TEXT, NAMN TEXT, BOERJAN DATETIME, SLUT DATETIME, KUNDNR TEXT, KUNDNAMN TEXT, AVSLUTATX BOOLEAN, TIMESTAMP DATETIME);
 INSERT INTO PROJ VALUES ('P100', 'Badrum Hantverkargatan', '2026-11-01', '2027-02-28', '1002', 'Kök & Bad Design AB', 0, NULL),
   ('P101', 'Butiksinredning Umeå', '2025-09-01', '2026-12-10', '1001', 'Byggvaruhuset i Norr AB', 1, NULL);
--- BELOPP is in öre (VerificateHelper.GetSumToDate divides the sum by 100). Voucher A1 is final (DEFINITIV = 1), A2 preliminary.
+-- BELOPP is in öre (VerificateHelper.GetSumToDate divides the sum by 100). Vouchers A1 and A3 are final (DEFINITIV = 1), A2 preliminary.
 CREATE TABLE VERRAD (AAR_ID TEXT, VER_SERIE TEXT, VER_NR INTEGER, RAD INTEGER, DATUM DATETIME, KONTO TEXT, BELOPP DOUBLE, RESENH TEXT, PROJEKT TEXT,
   INFO TEXT, KVANT DOUBLE, DEFINITIV BOOLEAN, STRUKEN BOOLEAN, TILLAGD BOOLEAN);
 INSERT INTO VERRAD VALUES
@@ -35,7 +35,9 @@ INSERT INTO VERRAD VALUES
   ('A', 'A', 1, 3, '2026-12-10', '2611', -158325, NULL, NULL, 'Order 5001', NULL, 1, 0, 0),
   ('A', 'A', 2, 1, '2026-12-15', '1910', 125000, NULL, NULL, 'Kontantförsäljning', NULL, 0, 0, 0),
   ('A', 'A', 2, 2, '2026-12-15', '3001', -100000, 'STHLM', 'P100', 'Kontantförsäljning', NULL, 0, 0, 0),
-  ('A', 'A', 2, 3, '2026-12-15', '2611', -25000, NULL, NULL, 'Kontantförsäljning', NULL, 0, 0, 0);
+  ('A', 'A', 2, 3, '2026-12-15', '2611', -25000, NULL, NULL, 'Kontantförsäljning', NULL, 0, 0, 0),
+  ('A', 'A', 3, 1, '2026-12-20', '1930', 500000, NULL, NULL, 'Insättning', NULL, 1, 0, 0),
+  ('A', 'A', 3, 2, '2026-12-20', '1910', -500000, NULL, NULL, 'Insättning', NULL, 1, 0, 0);
 CREATE TABLE ARTRAD (DOKNR INTEGER, TYP TEXT, ORDNING INTEGER, ARTNR TEXT, ANTAL1 DOUBLE, TXT TEXT, PRIS_ST_I DOUBLE, MAKUL BOOLEAN, DAT DATETIME,
   RESENH TEXT, PROJEKT TEXT, ENHET TEXT, KONTO TEXT);
 INSERT INTO ARTRAD VALUES (1, 'MU', NULL, '100', 5, 'Träskruv 4x40 (200 st)', 41, 0, '2026-12-03', 'STHLM', 'P100', 'frp', '4010'),
@@ -47,7 +49,8 @@ CREATE TABLE LEV (LEVNR TEXT, NAMN TEXT, KORTNAMN TEXT, POSTADR TEXT, POSTADR2 T
   EANMOT TEXT, MBTEL TEXT, ANTECK_1 TEXT, ANTECK_2 TEXT, ANTECK_3 TEXT, ANTECK_4 TEXT, TIMESTAMP DATETIME);
 INSERT INTO LEV (LEVNR, NAMN, KORTNAMN, POSTADR, POSTNR, ORT, LAND, VAARREF, VALUTAKOD, SPRAAKKOD, KUNDNR, SKULD, FKTDAT, BETVILLK, LEVVILLK, LEVSAETT, LANDSKOD) VALUES
   ('50', 'Verktygsgrossisten AB', 'VERKTYG', 'Lagergatan 9', '211 20', 'Malmö', 'Sverige', 'Anna Berg', 'SEK', 'SV', 'D-1001', 0, '2026-11-20', '30', 'FVL', 'BIL', 'SE'),
-  ('51', 'Fästelementlagret AB', 'FASTLAG', 'Hamnvägen 2', '602 10', 'Norrköping', 'Sverige', 'Anna Berg', 'SEK', 'SV', NULL, 0, NULL, '10', 'FK', 'POST', 'SE');
+  ('51', 'Fästelementlagret AB', 'FASTLAG', 'Hamnvägen 2', '602 10', 'Norrköping', 'Sverige', 'Anna Berg', 'SEK', 'SV', NULL, 0, NULL, '10', 'FK', 'POST', 'SE'),
+  ('52', 'Byggbeslag i Gävle AB', 'BESLAG', 'Verkstadsgatan 4', '802 80', 'Gävle', 'Sverige', NULL, 'SEK', 'SV', NULL, 0, NULL, '30', 'FVL', 'BIL', 'SE');
 CREATE TABLE BETVILLK (BETVILLK TEXT, TEXT TEXT, BETKOD TEXT, TIMESTAMP DATETIME);
 INSERT INTO BETVILLK (BETVILLK, TEXT, BETKOD) VALUES ('30', '30 dagar netto', '30'), ('10', '10 dagar netto', '10');
 CREATE TABLE LEVVILLK (LEVVILLK TEXT, TEXT TEXT, TIMESTAMP DATETIME);
@@ -68,3 +71,9 @@ CREATE TABLE KUNDRBT (KUNDRBTNR TEXT, BENAEMN TEXT, PRISL TEXT, FKTRBT DOUBLE, R
 INSERT INTO KUNDRBT VALUES ('K1', 'Byggrabatt', 'B', 2, 5, NULL), ('K2', 'Återförsäljarrabatt', 'A', 0, 10, NULL);
 CREATE TABLE KUNDRBT2 (KUNDRBTNR TEXT, ARTGRP_FLG BOOLEAN, ARTGRP TEXT, ARTNR TEXT, PRISL TEXT, RADRBT DOUBLE, TIMESTAMP DATETIME);
 INSERT INTO KUNDRBT2 VALUES ('K1', 1, 'VERK', NULL, 'B', 8, NULL), ('K1', 0, NULL, '100', 'B', 10, NULL), ('K2', 1, 'FAST', NULL, 'A', 12, NULL);
+CREATE TABLE KUND (KUNDNR TEXT, NAMN TEXT, KORTNAMN TEXT, ORT TEXT, PRISL TEXT);
+INSERT INTO KUND VALUES ('1001', 'Byggvaruhuset i Norr AB', 'BYGGNORR', 'Umeå', 'B'), ('1002', 'Kök & Bad Design AB', 'KOKBAD', 'Stockholm', 'A'),
+  ('1003', 'Svensson Snickeri', 'SVENSSON', 'Alingsås', NULL);
+CREATE TABLE KONTO (AAR_ID TEXT, KONTO TEXT, TXT TEXT, EJ_AKTIVT BOOLEAN);
+INSERT INTO KONTO VALUES ('A', '1910', 'Kassa', 0), ('A', '3001', 'Försäljning varor 25 %', 0), ('A', '2611', 'Utgående moms 25 %', 0), ('A', '1930', 'Företagskonto', 0),
+  ('B', '1910', 'Kassa', 0), ('B', '3001', 'Försäljning varor 25 %', 0);

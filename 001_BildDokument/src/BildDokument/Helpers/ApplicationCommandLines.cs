@@ -132,7 +132,11 @@ namespace BildDokument.Helpers
         {
             // The base parse runs on the full array first. The loop below reads the same arguments
             // again for the switches this class adds.
-            ApplicationCommandLines res = new ApplicationCommandLines(BELNOLIO.Application.CommandLineParams.Parse(args));
+            // A lone program path, as a second start without arguments sends, parses to nothing.
+            BELNOLIO.Application.CommandLineParams bse = BELNOLIO.Application.CommandLineParams.Parse(args);
+            if (bse == null)
+                return null;
+            ApplicationCommandLines res = new ApplicationCommandLines(bse);
 
             // Keys must match exactly after trimming, so /Email in another letter case is not
             // found here. Only /template has a case-insensitive fallback below.

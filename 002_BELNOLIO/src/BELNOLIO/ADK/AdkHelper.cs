@@ -932,7 +932,7 @@ namespace BELNOLIO.Adk {
             string parentDoc;
             int structid = GetChildRowData(out rowCount, out rowDataFieldIdx, out parentDoc);
 
-            AdkNet4Wrapper.Api.AdkDeleteRow(structid, recNo);
+            AdkNet4Wrapper.Api.AdkDeleteRow(adkstruct, recNo + 1);
         }
 
         public void DeleteInvoiceLine(int no) {

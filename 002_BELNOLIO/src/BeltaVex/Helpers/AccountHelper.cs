@@ -44,15 +44,14 @@ namespace BeltaVex.Helpers
 
         public static System.Collections.Generic.List<T> GetActiveForYear(DateTime dt)
         {
-            var yearStr = BELNOLIO.Adk.AdkHelper.GetBookingYear(dt);
+            var yearStr = BELNOLIO.Adk.AdkHelper.GetBookingYear(dt).Trim();
 
             var ret = new List<T>();
             using (var a = new BELNOLIO.Adk.Models.Account())
             {
                 a.AdkSortOrder = Api.ADK_SORT_ORDER.ADK_AS_ASCENDING_2;
-                a.SetAsString(0, yearStr);
-                var rslt = a.AdkNavFirst();
-                while (rslt)
+                var rslt = a.AdkNavFind(yearStr, true, true);
+                while (rslt && a.Season_id.Trim() == yearStr)
                 {
                     var tracc = new T();
                     (tracc as IAccountCacheModel).CreateFrom(a);

@@ -39,7 +39,8 @@ namespace BeltaVex.Helpers
                     (newobject as IArticleNameCache).CreateFrom(a);
                     r.Add(newobject);
 
-                    a.AdkNavNext();
+                    if (!a.AdkNavNext())
+                        break;
                 }
             }
 

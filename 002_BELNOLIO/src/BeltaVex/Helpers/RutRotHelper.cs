@@ -98,6 +98,7 @@ namespace BeltaVex.Helpers
                     m.AdkSortOrder = AdkNet4Wrapper.Api.ADK_SORT_ORDER._PNR_DOKNR_NAMN;
                     m.Document_connection_number = document;
                     m.Personal_identity_number = p.OrgNo;
+                    m.DeleteAndForget();
                 }
             }
         }
