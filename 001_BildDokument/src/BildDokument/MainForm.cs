@@ -622,6 +622,8 @@ namespace BildDokument
                     // The tray icon starts hidden, so it is made visible here before the balloon
                     // can show. Clicking the balloon starts the download step.
                     TrayIcon.Visible = true;
+                    // A balloon that timed out left its handler hooked: a second check must not hook it again.
+                    TrayIcon.BalloonTipClicked -= AppUpdateBalloonClicked;
                     TrayIcon.BalloonTipClicked += AppUpdateBalloonClicked;
                     TrayIcon.ShowBalloonTip(BALLOON_TIP_TIMEOUT);
                 }
@@ -658,6 +660,7 @@ namespace BildDokument
                 TrayIcon.BalloonTipTitle = $"Uppdatering nedladdad";
                 TrayIcon.BalloonTipText = $"Uppdateringen har hämtats och kan nu installeras.\n\nKlicka här för att installera uppdateringen.";
                 TrayIcon.BalloonTipIcon = ToolTipIcon.Info;
+                TrayIcon.BalloonTipClicked -= InstallUpdateBalloonclicked;
                 TrayIcon.BalloonTipClicked += InstallUpdateBalloonclicked;
                 TrayIcon.ShowBalloonTip(BALLOON_TIP_TIMEOUT);
                 TrayMenuInstallUpdateItem.Enabled = true;

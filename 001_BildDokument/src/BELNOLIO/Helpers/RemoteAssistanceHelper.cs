@@ -14,13 +14,14 @@ namespace BELNOLIO.Helpers
         {
             try
             {
+                var url = BildDokument.Properties.Settings.Default.RemoteAssistanceUrl;   // RACLIENTURL unless set
                 var filepath = workDir;
-                var filename = System.IO.Path.GetFileName(RACLIENTURL);
+                var filename = System.IO.Path.GetFileName(url);
                 filepath = Path.Combine(filepath, filename);
 
                 ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls12;
                 WebClient client = new WebClient();
-                client.DownloadFile(new Uri(RACLIENTURL), filepath);
+                client.DownloadFile(new Uri(url), filepath);
                 return filepath;
             }
             catch (Exception exception)

@@ -81,5 +81,14 @@ namespace BildDokument.Properties {
                 return ((string)(this["UpdateUrl"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute(global::BELNOLIO.Helpers.RemoteAssistanceHelper.RACLIENTURL)]
+        public string RemoteAssistanceUrl {
+            get {
+                return ((string)(this["RemoteAssistanceUrl"]));
+            }
+        }
     }
 }
