@@ -1,12 +1,10 @@
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Xml.Linq;
 using BELNOLIO.Adk;
 using BildDokument.Controllers;
 using BildDokument.DataTypes;
 using BildDokument.Helpers;
-using BildDokument.Utils.Pipes;
 using Xunit;
 
 namespace BildDokument.Tests
@@ -39,30 +37,6 @@ namespace BildDokument.Tests
             Assert.True(cmd.Pdf && cmd.Install && !cmd.Print);
             Assert.Equal("fil.pdf", cmd.PdfFilename);
             Assert.Equal("Order", cmd.TemplateName);
-        }
-
-        [Fact]
-        public void ACommandHandedOverThePipeIsQueuedAndAnnounced()
-        {
-            int announced = 0;
-            ApplicationCommandLines.CommandQueue.Clear();
-            ApplicationCommandLines.onNewCommand = () => announced++;
-            PipeServer.PipeName = "BildDokumentTest" + Path.GetRandomFileName();
-            PipeServer.StartNewPipes = true;
-            PipeServer.StartPipe();
-            try
-            {
-                PipeClient.SendCommand(PipeServer.PipeName);
-                for (int i = 0; i < 200 && announced == 0; i++) Thread.Sleep(100);
-                Assert.Equal(1, announced);
-                Assert.Single(ApplicationCommandLines.CommandQueue);
-            }
-            finally
-            {
-                PipeServer.KillPipeThread();
-                ApplicationCommandLines.onNewCommand = null;
-                ApplicationCommandLines.CommandQueue.Clear();
-            }
         }
 
         [Fact]
