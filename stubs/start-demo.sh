@@ -8,6 +8,8 @@
 set -e
 root=$(cd "$(dirname "$0")/.." && pwd)
 sh "$root/stubs/setup-demo.sh" >/dev/null
+# A build rewrites the config beside the program only when its source is newer than the config it last made.
+touch "$root/stubs/update-server/BildDokument.exe.config"
 dotnet build "$root/001_BildDokument/BildDokument.csproj" -v q -nologo -p:AppConfig="$root/stubs/update-server/BildDokument.exe.config" >/dev/null
 dotnet build "$root/stubs/update-server/StandIn.csproj" -v q -nologo >/dev/null
 bin="$root/001_BildDokument/bin/Debug/net48"
