@@ -49,6 +49,7 @@ namespace BildDokument.Tests
             string order = ProgramFixture.Run<OrderJob>("Order", j => j.Ordernr = 5001);
             Assert.Contains("Arbetsbänk 150 cm", order);
             Assert.Equal(2, Count(order, "Bild: "));
+            Assert.Contains("Summa: 6333", order);
             string booking = ProgramFixture.Run<BookingJob>("Best", j => j.BookingNo = 7001);
             Assert.Contains("Skruvdragare 18V", booking);
         }
