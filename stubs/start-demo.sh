@@ -15,7 +15,7 @@ dotnet build "$root/stubs/update-server/StandIn.csproj" -v q -nologo >/dev/null
 bin="$root/001_BildDokument/bin/Debug/net48"
 printf '<setup><VISMA_COMPANY_PATH>%s</VISMA_COMPANY_PATH><VISMA_COMMONFILES_PATH>%s</VISMA_COMMONFILES_PATH></setup>\n' \
     "$root/stubs/demo/Company" "$root/stubs/demo/Common" > "$bin/setup.xml"
-export MONO_IOMAP=all
+export MONO_IOMAP=all ALSA_CONFIG_PATH="$root/stubs/asound.conf"
 cd "$bin"
 mono BildDokument.exe /setup
 www=$(mktemp -d) && mkdir "$www/BildDokument"

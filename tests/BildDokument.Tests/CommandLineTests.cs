@@ -1,10 +1,14 @@
+using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Xml.Linq;
 using BELNOLIO.Adk;
 using BildDokument.Controllers;
 using BildDokument.DataTypes;
 using BildDokument.Helpers;
+using BildDokument.Utils.Pipes;
 using Xunit;
 
 namespace BildDokument.Tests
@@ -40,10 +44,50 @@ namespace BildDokument.Tests
         }
 
         [Fact]
+        public void ASecondStartHandsItsCommandLineToTheRunningProgramAndEnds()
+        {
+            // The pipe is named after the user: a user name of its own gives the test a pipe of its own.
+            string user = "Test" + Guid.NewGuid().ToString("N");
+            var announced = new ManualResetEventSlim();
+            ApplicationCommandLines.CommandQueue.Clear();
+            ApplicationCommandLines.onNewCommand = announced.Set;
+            PipeServer.PipeName = "BildDokument" + user;
+            PipeServer.StartNewPipes = true;
+            PipeServer.StartPipe();
+            var start = new ProcessStartInfo("mono", "BildDokument.exe /action printnamed /template Offert /id 1 /pdf offert.pdf")
+            {
+                UseShellExecute = false,
+                WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory
+            };
+            start.EnvironmentVariables["USER"] = user;
+            using (var second = Process.Start(start))
+            {
+                try
+                {
+                    Assert.True(announced.Wait(TimeSpan.FromSeconds(60)));
+                    var cmd = ApplicationCommandLines.CommandQueue.Single();
+                    Assert.Equal("Offert", cmd.TemplateName);
+                    Assert.Equal("1", cmd.DocumentNumber);
+                    Assert.Equal("offert.pdf", cmd.PdfFilename);
+                    Assert.True(second.WaitForExit(60000));
+                }
+                finally
+                {
+                    if (!second.HasExited)
+                        second.Kill();
+                    PipeServer.KillPipeThread();
+                    ApplicationCommandLines.onNewCommand = null;
+                    ApplicationCommandLines.CommandQueue.Clear();
+                }
+            }
+        }
+
+        [Fact]
         public void InstallAddsAMenuEntryOnceAndRemovesIt()
         {
             AdkUtils.CommonFiles = DemoCompany.Copy("Common");
             string file = Path.Combine(AdkUtils.CommonFiles, "DynamicMenu.xml");
+            File.Delete(file); // the copy may bring along the menu that a real /install wrote
             for (int i = 0; i < 2; i++)
                 AdkUtils.InstallVismaIntegrationKey("BildDokument", "BildDokument", "/prog/BildDokument.exe", "/action printnamed /template Offert", "Offert - Offert", null, "Offert - Offert");
             var item = XDocument.Load(file).Descendants("MenuItem").Single();
