@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using AdkNet4Wrapper;
 using BELNOLIO.Adk;
@@ -129,6 +130,49 @@ namespace BildDokument.Tests
                 customer.SetAsString(0, new string('1', 16));
                 var ex = Assert.Throws<Exception>(() => customer.SetAsString(0, new string('1', 17)));
                 Assert.Contains("Maxlen:16", ex.Message);
+            }
+        }
+
+        [Fact]
+        public void RowsAddedToABookingKeepItsRowsAndTheRowsLoadIntoATable()
+        {
+            using (DemoCompany.Connect(DemoCompany.Copy()))
+            using (var booking = new Booking())
+            using (var rowTable = new AdkHelper(AdkTables.BookingRows))
+            using (DataTable dt = rowTable.AsDataTable(true))
+            {
+                Assert.True(booking.AdkNavFind("7001", true, true));
+                booking.AddRows(1);
+                booking.LoadRows();
+                Assert.Equal(new[] { "100", "201", "" }, booking.rows.Select(r => r.Article_number.Trim()));
+                booking.LoadChildRowsToTable(dt);
+                Assert.Equal(3, dt.Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void NewRowBlocksGoIntoTheRowsFieldOfTheHead()
+        {
+            using (DemoCompany.Connect())
+            using (var offer = new Offer())
+            using (var order = new Order())
+            {
+                offer.ClearRows(2);
+                offer.LoadRows();
+                Assert.Equal(2, offer.rows.Length);
+                order.StoreRows(order.CreateRows(2, typeof(OrderRow)));
+                Assert.Equal(2, order.Nrows);
+            }
+        }
+
+        [Fact]
+        public void AnInvoiceRowsAmountInCentsIsRounded()
+        {
+            using (DemoCompany.Connect())
+            {
+                var row = new InvoiceRow(Api.AdkCreateData(7)) { Amount_current_currency = 0.29 };
+                Assert.Equal(29, row.GetAmountInCents());
+                Api.AdkDeleteStruct(row.AdkStruct);
             }
         }
     }

@@ -330,5 +330,15 @@ namespace BildDokument.Tests
             Assert.Equal(@"\\server\share\ftg", PathHelper.GetUNCPath(@"\\server\share\ftg"));
             Assert.Contains("UNC-sökväg", Assert.Throws<Exception>(() => PathHelper.GetUNCPath("Q:")).Message);
         }
+
+        [Fact]
+        public void ADeliveryAddressRowGivesItsCountry()
+        {
+            var table = new DataTable();
+            foreach (var column in new[] { "kundnr", "levnamn", "levadr", "levadr2", "leveanloc", "levbesoek", "levpostnr", "levort", "levlandkod", "levland", "levtel", "levtel2", "levtel3", "levfax", "levadrid" })
+                table.Columns.Add(column);
+            var row = table.Rows.Add("1001", "Lager Oslo", "", "", "7080001234567", "", "", "Oslo", "NO", "Norge", "", "", "", "", "1");
+            Assert.Equal("Norge", new BELNOLIO.Helpers.DeliveryAddressLM(row).Country);
+        }
     }
 }

@@ -65,5 +65,21 @@ namespace BildDokument.Tests
                 Assert.Contains("finnsinte", ex.Message);
             }
         }
+
+        [Fact]
+        public void ConnectionStringsKeepEachValueWhole()
+        {
+            var ms = new System.Data.Common.DbConnectionStringBuilder { ConnectionString = BELNOLIO.ODBC.AdminConnectionString.GetMSSQLConnectionString("SRV", "DB", "sa", "p;w=d") };
+            Assert.Equal("p;w=d", ms["Password"]);
+            Assert.Equal("SRV", ms["Data Source"]);
+            var settings = new SqlSettings { Servername = "SRV", Username = "sa", Password = "hemligt" };
+            Assert.Contains(";password=hemligt;", settings.CreateConnectionString());
+        }
+
+        [Fact]
+        public void ADocumentModelsTypeFilterHoldsForEachBranchOfTheCondition()
+        {
+            Assert.Contains(" and (ordnr = 1 or ordnr = 2)  and doktyp = 'O'", typeof(BELNOLIO.Adk.Models.Order).ToSQL("ordnr = 1 or ordnr = 2"));
+        }
     }
 }

@@ -1435,8 +1435,8 @@ namespace BELNOLIO.Adk {
         public AdkHelper CreateRows(int n, Type tp) {
             var adktable = this.adktable;
 
-            AdkTables rowTable = (AdkTables)Activator.CreateInstance(tp, new object[] { adktable });
-            AdkHelper rowshelper = (AdkHelper)Activator.CreateInstance(tp, new object[] { rowTable });
+            AdkTables rowTable = GetChildTableFor(adktable);
+            AdkHelper rowshelper = (AdkHelper)Activator.CreateInstance(tp, new object[] { 0 });
 
             int n_rows_key = 0;
             int row_data_key = 0;
@@ -1455,6 +1455,40 @@ namespace BELNOLIO.Adk {
             }
 
             return rowshelper;
+        }
+
+        /// <summary>
+        /// Copies the first n rows of the head, field by field, into a new row block, so that the
+        /// block can take their place without losing them.
+        /// </summary>
+        [HandleProcessCorruptedStateExceptions]
+        public void CopyRowsTo(int rowblock, int n) {
+            int rowCount, rowDataFieldIdx;
+            string parentDoc;
+            GetChildRowData(out rowCount, out rowDataFieldIdx, out parentDoc);
+
+            for (int i = 0; i < n; i++) {
+                int pntr = 0;
+                HandleError(Api.AdkGetData(adkstruct, rowDataFieldIdx, i, ref pntr));
+                AdkHelper source = new AdkHelper(GetChildTableFor(adktable), pntr);
+                AdkHelper target = new AdkHelper(GetChildTableFor(adktable), Api.AdkGetDataRow(rowblock, i));
+
+                int first = 0, last = 0;
+                source.GetTableSpan(ref first, ref last);
+                for (int f = first; f < last; f++) {
+                    ADK_FIELD_TYPE fieldtype = (ADK_FIELD_TYPE)0;
+                    if (Api.AdkGetType(pntr, f, ref fieldtype).lRc != 0 || !Api.AdkIsReadWrite(target.adkstruct, f)) {
+                        continue;
+                    }
+
+                    switch (fieldtype) {
+                        case ADK_FIELD_TYPE.STRING: target.SetAsString(f, source.AsString(f)); break;
+                        case ADK_FIELD_TYPE.DOUBLE: target.SetAsDouble(f, source.AsDouble(f)); break;
+                        case ADK_FIELD_TYPE.BOOL: target.SetAsBoolean(f, source.AsBoolean(f)); break;
+                        case ADK_FIELD_TYPE.DATE: target.SetAsDate(f, source.AsDateTime(f)); break;
+                    }
+                }
+            }
         }
 
         public void LoadRow(int i) {
@@ -1503,6 +1537,22 @@ namespace BELNOLIO.Adk {
 
                 case AdkTables.DeliveryNote:
                     man = AdkTables.DeliveryNoteRows; //FolljesedelRader
+                    break;
+
+                case AdkTables.Booking:
+                    man = AdkTables.BookingRows; //Bestallningsrader
+                    break;
+
+                case AdkTables.SupplierInvoice:
+                    man = AdkTables.SupplierInvoicerows; //Leverantorsfakturarader
+                    break;
+
+                case AdkTables.Agreements:
+                    man = AdkTables.AgreementRows; //Avtalsrader
+                    break;
+
+                case AdkTables.Offer:
+                    man = AdkTables.OfferRows; //Offertrader
                     break;
 
                 default:
@@ -1621,6 +1671,9 @@ namespace BELNOLIO.Adk {
 
                 case AdkTables.Offer:
                     return 4; //offert
+
+                case AdkTables.OfferRows:
+                    return 5; //Offertrader
 
                 case AdkTables.Languages:
                     return 16; //Sprak

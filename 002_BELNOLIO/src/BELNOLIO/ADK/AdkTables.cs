@@ -227,7 +227,7 @@ namespace BELNOLIO.Adk
         /// <summary>
         /// BankRegister
         /// </summary>
-        WayOfPayment = 16,
+        WayOfPayment = 39,
         /// <summary>
         /// Saljare
         /// </summary>

@@ -461,7 +461,7 @@ namespace BELNOLIO.Adk {
 					GEMENSAFOLDER = GetCommonFiles();
 				}
 				//Compat crap
-				if (PreferAdkOpen || BeltaVex.Properties.Settings.Default.PreferAdkOpen) {
+				if (PreferAdkOpen) {
 					if (!hasWarnedForLegacyAdkOpen) {
 						logger.Info("This connection has been forced with AdkOpen(). Set <setting name=\"PreferAdkOpen\" serializeAs=\"String\">< value >False</ value ></ setting > in the App.config");
 						hasWarnedForLegacyAdkOpen = true;

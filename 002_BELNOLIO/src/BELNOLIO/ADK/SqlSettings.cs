@@ -212,7 +212,7 @@ namespace BELNOLIO.Adk
             {
                 theStringBuilder.Append(String.Format(";user id={0:s}", username));
 
-                theStringBuilder.Append(String.Format(";password={0:s}", passwordplain));
+                theStringBuilder.Append(String.Format(";password={0:s}", Password));
 
             }
 

@@ -447,8 +447,8 @@ namespace BELNOLIO.ODBC
         public static string GetMSSQLConnectionString(string server, string database, string user, string password)
         {
             // A null or empty user selects integrated security and drops the password entirely.
-            // Otherwise all four values go into the credentials template as given: ("SRV", "DB",
-            // "sa", "x") gives "...Password=x;...User ID=sa;Initial Catalog=DB;Data Source=SRV;".
+            // Otherwise all four values go into the credentials template, user and password quoted
+            // where the syntax needs it: ("SRV", "DB", "sa", "x") gives "...Password=x;...User ID=sa;Initial Catalog=DB;Data Source=SRV;".
             string ConnectionString = "";
             if (string.IsNullOrEmpty(user)) {
                 ConnectionString = string.Format(
@@ -461,11 +461,22 @@ namespace BELNOLIO.ODBC
                 MSSQL_CREDENTIALS,
                 server,
                 database,
-                user,
-                password);
+                Quoted(user),
+                Quoted(password));
             }
             
             return ConnectionString;
+        }
+
+        /// <summary>
+        /// A value as the connection string syntax takes it: quoted where it holds a semicolon,
+        /// an equals sign, a quote or outer blanks, else as given.
+        /// </summary>
+        static string Quoted(string value)
+        {
+            var pair = new StringBuilder();
+            System.Data.Common.DbConnectionStringBuilder.AppendKeyValuePair(pair, "v", value ?? "");
+            return pair.ToString().Substring(2);
         }
 
         /// <summary>

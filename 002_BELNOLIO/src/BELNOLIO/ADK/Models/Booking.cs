@@ -661,6 +661,7 @@ namespace BELNOLIO.Adk.Models
             var u = Nrows;
             var nrows = Nrows + i;
             var childData = Api.AdkCreateDataRow(33, nrows);
+            CopyRowsTo(childData, u);
             Nrows = nrows;
             Api.AdkSetData(adkstruct, 39, childData);
             }

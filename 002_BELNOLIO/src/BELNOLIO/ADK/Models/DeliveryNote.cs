@@ -160,6 +160,7 @@ namespace BELNOLIO.Adk.Models
 			int NumberRows = Nrows;
 			int AddedRows = Nrows + i;
 			int RowStruct = Api.AdkCreateDataRow((int)AdkTables.DeliveryNoteRows, AddedRows);
+			CopyRowsTo(RowStruct, NumberRows);
 
 			Nrows = AddedRows;
 

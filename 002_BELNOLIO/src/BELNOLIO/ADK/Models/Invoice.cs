@@ -26,6 +26,7 @@ namespace BELNOLIO.Adk.Models {
         {
             int new_nrows = this.Nrows + i;            
             int rows_handler = AdkNet4Wrapper.Api.AdkCreateDataRow(7, new_nrows);            
+            CopyRowsTo(rows_handler, new_nrows - i);
             this.Nrows = new_nrows;
             AdkNet4Wrapper.Api.AdkSetData(adkstruct, 103, rows_handler);
         }

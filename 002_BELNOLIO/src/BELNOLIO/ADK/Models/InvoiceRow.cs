@@ -413,7 +413,7 @@ namespace BELNOLIO.Adk.Models
 
         public long GetAmountInCents()
         {
-            return Convert.ToInt64(Math.Floor(this.Amount_current_currency * 100.0));
+            return Convert.ToInt64(Math.Round(this.Amount_current_currency * 100.0));
         }
 
         public long GetVatAmountInCents(double percent)

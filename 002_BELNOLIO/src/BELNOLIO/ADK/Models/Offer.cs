@@ -566,7 +566,7 @@ namespace BELNOLIO.Adk.Models
             int RowCount = i;
             int NewRowCount = AdkNet4Wrapper.Api.AdkCreateDataRow(5, RowCount);
             Nrows = RowCount;
-            AdkNet4Wrapper.Api.AdkSetData(this.adkstruct, 39, NewRowCount);
+            AdkNet4Wrapper.Api.AdkSetData(this.adkstruct, 103, NewRowCount);
         }
 
         /// <summary>

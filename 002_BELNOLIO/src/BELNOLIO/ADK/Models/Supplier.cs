@@ -320,10 +320,10 @@ namespace BELNOLIO.Adk.Models
             get { return AsString(39); }
             set { SetAsString(39, value); }
         }
-        public bool City_of_bank
+        public string City_of_bank
         {
-            get { return AsBoolean(40); }
-            set { SetAsBoolean(40, value); }
+            get { return AsString(40); }
+            set { SetAsString(40, value); }
         }
         public double Payment_abroad
         {

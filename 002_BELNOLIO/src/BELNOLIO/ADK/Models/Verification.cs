@@ -59,6 +59,7 @@ namespace BELNOLIO.Adk.Models
             int currentRows = Nrows;
             int newrows = Nrows + i;
             int nRowPointer = Api.AdkCreateDataRow(66, newrows);
+            CopyRowsTo(nRowPointer, currentRows);
             Nrows = newrows;
             Api.AdkSetData(adkstruct, 14, nRowPointer);            
         }
@@ -168,7 +169,7 @@ namespace BELNOLIO.Adk.Models
         /// <summary>
         /// Antalet korrigerade rader
         /// </summary>
-        public int Corrects { get { return AsInteger(13); } set { SetAsDouble(13, value); } }
+        public int Corrects { get { return AsInteger(12); } set { SetAsDouble(12, value); } }
 
         /// <summary>
         /// Summan av verifikatets korrigeringar.

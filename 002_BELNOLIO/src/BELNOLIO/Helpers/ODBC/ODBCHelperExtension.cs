@@ -1,7 +1,7 @@
 /*
  * Builds a SELECT statement from a model type's attributes. ToSQL checks that the type derives
  * from AdkModel, asks Projection for the column list and TableName for the table. It then appends
- * an optional join, an optional condition and, for three document models, a fixed doktyp filter.
+ * an optional join, an optional bracketed condition and, for three document models, a fixed doktyp filter.
  * Projection aliases each AdminDBName column with its property name, so result columns can be
  * matched back to properties by name.
  */
@@ -42,13 +42,13 @@ namespace BELNOLIO.Helpers.ODBC
                 sb.Append(" " + join + " ");
             }
             // "where 1=1" lets every later filter be appended with " and " whether or not cond was
-            // given. With cond "kundnr = ?" and table t, the result is "select ... from t where
-            // 1=1  and kundnr = ? ".
+            // given. The condition is bracketed, so an OR in it stays inside: with cond "kundnr = ?"
+            // and table t, the result is "select ... from t where 1=1  and (kundnr = ?) ".
             sb.Append(" where 1=1 ");
 
             if (cond != null)
             {
-                sb.Append(" and ").Append(cond).Append(" ");
+                sb.Append(" and (").Append(cond).Append(") ");
             }
 
             // These three models get a fixed doktyp code appended after any caller condition, so a
