@@ -41,6 +41,9 @@ namespace BildDokument.Tests
             Assert.True(cmd.Pdf && cmd.Install && !cmd.Print);
             Assert.Equal("fil.pdf", cmd.PdfFilename);
             Assert.Equal("Order", cmd.TemplateName);
+            var plain = BELNOLIO.Application.CommandLineParams.Parse(new[] { "BildDokument.exe", "/id", "1" });
+            Assert.Equal(plain, BELNOLIO.Application.CommandLineParams.Parse(new[] { "BildDokument.exe", "/id", "1" }));
+            Assert.NotEqual(plain, BELNOLIO.Application.CommandLineParams.Parse(new[] { "BildDokument.exe", "/id", "1", "/shutdown" }));
         }
 
         [Fact]

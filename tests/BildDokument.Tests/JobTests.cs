@@ -92,6 +92,7 @@ namespace BildDokument.Tests
             string active = ProgramFixture.Run<PriceListJob>("Aktiva", j => j.PriceList = "B");
             Assert.Contains("Snickarhammare", all);
             Assert.Contains("Skruvdragare", all);
+            Assert.Contains("Prislistepris: ", all); // the price lists' own default template
             Assert.DoesNotContain("Snickarhammare", active);
             Assert.DoesNotContain("Skruvdragare", active);
         }

@@ -301,8 +301,9 @@ namespace BildDokument
 			catch (Exception e)
 			{
 				LogController.Log.Debug("Misslyckades ansluta", e);
-				// Clearing the stored connection means a later call tries again from scratch; the
-				// exception is still passed on to the caller.
+				// Closing and clearing the stored connection means a later call tries again from
+				// scratch; the exception is still passed on to the caller.
+				BildDokument.Globals.AdkDataBase?.Dispose();
 				BildDokument.Globals.AdkDataBase = null;
 				throw;
 			}

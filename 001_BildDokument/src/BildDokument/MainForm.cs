@@ -356,9 +356,9 @@ namespace BildDokument
                 running = true;   
                 try
                 {
-                    // The timer is switched off for the whole tick, and this method never switches
-                    // it back on. It runs again only when Updatecount or MainForm_Load enables it,
-                    // and each tick handles at most one command.
+                    // The timer is switched off for the whole tick. Each tick handles at most one
+                    // command and switches the timer back on while more are queued; otherwise it
+                    // runs again when Updatecount or MainForm_Load enables it.
                     timer1.Enabled = false;
 
                     if (ApplicationCommandLines.CommandQueue.Count == 0)
@@ -485,7 +485,9 @@ namespace BildDokument
                                 job.Settings.PdfFilename = cmd.PdfFilename;
 
                             job.Settings.Preview = cmd.Preview;
-                            job.Settings.Print = true;
+                            // A command that asks for no output prints, as the accounting
+                            // system's menu entries do.
+                            job.Settings.Print = cmd.Print || !(cmd.Pdf || cmd.Email || cmd.Preview);
 
                             ApplicationController.RunJob(job);
                         }
@@ -506,6 +508,7 @@ namespace BildDokument
                         }
                         return;
                     }
+                    timer1.Enabled = true;
                 }
                 catch (Exception ex)
                 {
@@ -777,9 +780,8 @@ namespace BildDokument
             {
                 // Errors while opening the system information dialog are shown in a plain message
                 // box.
-                var dlg = new EnvInfoDialog();
-
-                dlg.ShowDialog();
+                using (var dlg = new EnvInfoDialog())
+                    dlg.ShowDialog();
             }
             catch (Exception ex)
             {

@@ -25,9 +25,11 @@ namespace BildDokument
                 {
                     SetupController.Setup();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    
+                    // The installer sees a failed setup by its exit code.
+                    Console.Error.WriteLine(ex.Message);
+                    Environment.ExitCode = 1;
                 }
                 return;
             }

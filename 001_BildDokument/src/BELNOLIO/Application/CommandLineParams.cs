@@ -216,7 +216,9 @@ namespace BELNOLIO.Application
         {
             if (obj != null && obj.GetType() == typeof(CommandLineParams))
             {
-                return this.GetHashCode() == obj.GetHashCode();
+                var other = (CommandLineParams)obj;
+                return Register == other.Register && VismaPath == other.VismaPath && DocumentNumber == other.DocumentNumber
+                    && DisableGui == other.DisableGui && Install == other.Install && Shutdown == other.Shutdown;
             }
             return base.Equals(obj);
         }

@@ -20,8 +20,8 @@ namespace BELNOLIO.Helpers
                 filepath = Path.Combine(filepath, filename);
 
                 ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls12;
-                WebClient client = new WebClient();
-                client.DownloadFile(new Uri(url), filepath);
+                using (WebClient client = new WebClient())
+                    client.DownloadFile(new Uri(url), filepath);
                 return filepath;
             }
             catch (Exception exception)

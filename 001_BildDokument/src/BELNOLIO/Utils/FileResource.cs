@@ -33,6 +33,15 @@ namespace BELNOLIO.Utils
 
         public void Dispose()
         {
+            try
+            {
+                File.Delete(filename);
+            }
+            catch
+            {
+
+            }
+            System.GC.SuppressFinalize(this);
         }
     }
 }

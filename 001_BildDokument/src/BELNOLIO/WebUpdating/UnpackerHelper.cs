@@ -132,7 +132,10 @@ namespace BELNOLIO.WebUpdating
                     LogController.Instance.ItemDebug("args" + argument);
                     process.Start();
                     LogController.Instance.ItemDebug("Executed unpacker");
-                    process.WaitForExit(WaitTime);
+                    if (!process.WaitForExit(WaitTime)) {
+                        process.Kill();
+                        throw new Exception(string.Format("Utility did not exit within {0:d} ms", WaitTime));
+                    }
                     if (process.ExitCode != 0) {
                         throw new Exception(string.Format("Incorrect exitcode from utility {0:d}", process.ExitCode));
                     }

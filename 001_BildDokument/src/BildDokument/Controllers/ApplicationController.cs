@@ -287,6 +287,7 @@ namespace BildDokument.Controllers
                     ExecuteJob(job, frx);
                 }
 
+                qaList.ForEach(d => d.Dispose());
                 qaList.Clear();
             }
             catch (Exception ex)
@@ -803,6 +804,7 @@ namespace BildDokument.Controllers
                         rows.ToList().ForEach(w => w.Dispose());
                         articles.ToList().ForEach(w => w.Dispose());
                         settings.ToList().ForEach(w => w.Dispose());
+                        doc.Dispose();
                     }
                 }
             }
@@ -1163,7 +1165,7 @@ namespace BildDokument.Controllers
                                 if (string.IsNullOrEmpty(templateCustomer))
                                 {
                                     // use local template from alias
-                                    templateCustomer = FilesystemHelper.GetDefaultTemplateFilename(TemplateFilesHelper.TemplateFiles.OrderTemplate);
+                                    templateCustomer = FilesystemHelper.GetDefaultTemplateFilename(TemplateFilesHelper.TemplateFiles.ArticleTemplate);
                                 }
                                 else if (!File.Exists(templateCustomer))
                                 {
@@ -1176,7 +1178,7 @@ namespace BildDokument.Controllers
                             catch (Exception ex)
                             {
                                 LogController.Log.Debug("Failed", ex);
-                                if (!Properties.Settings.Default.StartDesigner || !job.Settings.Design)
+                                if (!Properties.Settings.Default.StartDesigner && !job.Settings.Design)
                                 {
                                     throw;
                                 }

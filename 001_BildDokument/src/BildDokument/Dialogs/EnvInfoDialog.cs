@@ -56,6 +56,13 @@ namespace BildDokument.Dialogs {
             catch {
             }
         }
+        /// <summary>
+        /// Enter is the list's own key, so it reaches KeyPress instead of the form's accept button.
+        /// </summary>
+        private void EnvInfoView_PreviewKeyDown (object sender, PreviewKeyDownEventArgs e) {
+            e.IsInputKey = e.KeyCode == Keys.Enter;
+        }
+
         private void EnvInfoView_KeyPress (object sender, KeyPressEventArgs e) {
             try {
                 if (EnvInfoView.SelectedItems.Count == 0)
@@ -135,6 +142,7 @@ namespace BildDokument.Dialogs {
             // These two hookups are the only way the list reaches ExecuteSelectedItem.
             this.EnvInfoView.DoubleClick += new System.EventHandler (this.EnvInfoView_DoubleClick);
             this.EnvInfoView.KeyPress += new System.Windows.Forms.KeyPressEventHandler (this.EnvInfoView_KeyPress);
+            this.EnvInfoView.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler (this.EnvInfoView_PreviewKeyDown);
             // 
             // NameCol
             // 

@@ -21,17 +21,17 @@ namespace BildDokument.Models
         public Double Available { get; set; }
         public Double InStock { get; set; }
 
-        public Decimal? Booking1 { get { return BookData.Length > 0 ? BookData[0].BookingNo : new Decimal?(); } }
-        public Decimal? Booking2 { get { return BookData.Length > 1 ? BookData[1].BookingNo : new Decimal?(); } }
-        public Decimal? Booking3 { get { return BookData.Length > 2 ? BookData[2].BookingNo : new Decimal?(); } }
+        public Decimal? Booking1 { get { return BookData?.Length > 0 ? BookData[0].BookingNo : new Decimal?(); } }
+        public Decimal? Booking2 { get { return BookData?.Length > 1 ? BookData[1].BookingNo : new Decimal?(); } }
+        public Decimal? Booking3 { get { return BookData?.Length > 2 ? BookData[2].BookingNo : new Decimal?(); } }
 
-        public Decimal? BookingQty1 { get { return BookData.Length > 0 ? BookData[0].Qty : new Decimal?(); } }
-        public Decimal? BookingQty2 { get { return BookData.Length > 1 ? BookData[1].Qty : new Decimal?(); } }
-        public Decimal? BookingQty3 { get { return BookData.Length > 2 ? BookData[2].Qty : new Decimal?(); } }
+        public Decimal? BookingQty1 { get { return BookData?.Length > 0 ? BookData[0].Qty : new Decimal?(); } }
+        public Decimal? BookingQty2 { get { return BookData?.Length > 1 ? BookData[1].Qty : new Decimal?(); } }
+        public Decimal? BookingQty3 { get { return BookData?.Length > 2 ? BookData[2].Qty : new Decimal?(); } }
 
-        public Decimal? BookingAvailable1 { get { return BookData.Length > 0 ? BookData[0].QtyInStock : new Decimal?(); } }
-        public Decimal? BookingAvailable2 { get { return BookData.Length > 1 ? BookData[1].QtyInStock : new Decimal?(); } }
-        public Decimal? BookingAvailable3 { get { return BookData.Length > 2 ? BookData[2].QtyInStock : new Decimal?(); } }
+        public Decimal? BookingAvailable1 { get { return BookData?.Length > 0 ? BookData[0].QtyInStock : new Decimal?(); } }
+        public Decimal? BookingAvailable2 { get { return BookData?.Length > 1 ? BookData[1].QtyInStock : new Decimal?(); } }
+        public Decimal? BookingAvailable3 { get { return BookData?.Length > 2 ? BookData[2].QtyInStock : new Decimal?(); } }
 
         public BookingInfo[] BookData { get; set; }
         public Decimal? Price { get; set; }

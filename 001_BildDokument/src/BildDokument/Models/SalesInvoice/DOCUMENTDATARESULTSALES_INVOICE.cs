@@ -273,6 +273,8 @@ namespace BildDokument.Models.SalesInvoice {
                 ledgerAccounts.AddRange(SALES_INVOICE_OTHER_ROWS.Where(row => row.LEDGERNUMBER != string.Empty).Select(row => row.LEDGERNUMBER));
             if (SALES_INVOICE_ROWS != null)
                 ledgerAccounts.AddRange(SALES_INVOICE_ROWS.Where(row => row.LEDGERNUMBER != string.Empty).Select(row => row.LEDGERNUMBER));
+            if (SALES_INVOICE_PURCHASE_ROWS != null)
+                ledgerAccounts.AddRange(SALES_INVOICE_PURCHASE_ROWS.Where(row => row.LEDGERNUMBER != string.Empty).Select(row => row.LEDGERNUMBER));
 
             return ledgerAccounts.Select(account => account).Distinct().ToArray();
         }
