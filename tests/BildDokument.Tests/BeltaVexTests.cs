@@ -195,6 +195,7 @@ namespace BildDokument.Tests
             }
             Assert.Equal(new[] { "K2" }, Keys(DiscountAgreementHelper<Item>.GetFromDiscountAgreementsSQLAndCondition("prisl = 'A'")));
             Assert.Equal(new[] { "FAST" }, DiscountAgreemenRowHelper<Item>.Get(new[] { "K2" }).Select(r => r.Text));
+            Assert.Equal(new[] { "100", "VERK" }, DiscountAgreemenRowHelper<Item>.Get(new[] { "K1" }).Select(r => r.Text));
             using (var model = new CustomerDiscountRow())
             {
                 Assert.Equal(new[] { "K1", "K1", "K2" }, Keys(DiscountAgreemenRowHelper<Item>.Get(model)));

@@ -37,7 +37,8 @@ INSERT INTO VERRAD VALUES
   ('A', 'A', 2, 2, '2026-12-15', '3001', -100000, 'STHLM', 'P100', 'Kontantförsäljning', NULL, 0, 0, 0),
   ('A', 'A', 2, 3, '2026-12-15', '2611', -25000, NULL, NULL, 'Kontantförsäljning', NULL, 0, 0, 0),
   ('A', 'A', 3, 1, '2026-12-20', '1930', 500000, NULL, NULL, 'Insättning', NULL, 1, 0, 0),
-  ('A', 'A', 3, 2, '2026-12-20', '1910', -500000, NULL, NULL, 'Insättning', NULL, 1, 0, 0);
+  ('A', 'A', 3, 2, '2026-12-20', '1910', -500000, NULL, NULL, 'Insättning', NULL, 1, 0, 0),
+  ('B', 'A', 1, 1, '2025-11-28', '1910', 40000, NULL, NULL, 'Kontantförsäljning', NULL, 1, 0, 0);
 CREATE TABLE ARTRAD (DOKNR INTEGER, TYP TEXT, ORDNING INTEGER, ARTNR TEXT, ANTAL1 DOUBLE, TXT TEXT, PRIS_ST_I DOUBLE, MAKUL BOOLEAN, DAT DATETIME,
   RESENH TEXT, PROJEKT TEXT, ENHET TEXT, KONTO TEXT);
 INSERT INTO ARTRAD VALUES (1, 'MU', NULL, '100', 5, 'Träskruv 4x40 (200 st)', 41, 0, '2026-12-03', 'STHLM', 'P100', 'frp', '4010'),

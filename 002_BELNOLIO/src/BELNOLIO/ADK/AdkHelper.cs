@@ -50,7 +50,7 @@ namespace BELNOLIO.Adk {
         }
 
         public bool IsReadOnly(int columnPivot) {
-            return Api.AdkIsReadWrite(adkstruct, columnPivot);
+            return !Api.AdkIsReadWrite(adkstruct, columnPivot);
         }
 
         public static double? AdkGetVatpercentOnArticle(string articleNo) {
@@ -493,7 +493,7 @@ namespace BELNOLIO.Adk {
                         string t = new string(' ', length);
                         error = Api.AdkGetStr(adkstruct, fieldno, ref t, length);
 
-                        error = Api.AdkGetType(adkstruct, fieldno, ref fieldtype);
+                        Api.AdkGetType(adkstruct, fieldno, ref fieldtype);
 
                         if (CheckForInactiveFields(error)) {
                             return "N/A";
@@ -830,7 +830,7 @@ namespace BELNOLIO.Adk {
 
                 if (rowCount > 0) {
                     for (int i = 0; i < rowCount; i++) {
-                        AdkHelper rowHelper = new AdkHelper(GetChildTableFor(adktable));
+                        AdkHelper rowHelper = new AdkHelper(GetChildTableFor(adktable), 0);
                         int pntr = 0;
 
                         //Hämta rad
@@ -932,7 +932,7 @@ namespace BELNOLIO.Adk {
             string parentDoc;
             int structid = GetChildRowData(out rowCount, out rowDataFieldIdx, out parentDoc);
 
-            AdkNet4Wrapper.Api.AdkDeleteRow(adkstruct, recNo + 1);
+            HandleError(AdkNet4Wrapper.Api.AdkDeleteRow(adkstruct, recNo + 1));
         }
 
         public void DeleteInvoiceLine(int no) {

@@ -10,6 +10,6 @@ namespace BELNOLIO.Adk
         [Description("Ordernummer")] OOI_HEAD_DOCUMENT_NUMBER = 0,
         [Description("Kunder")] OOI_HEAD_CUSTOMER_NUMBER = 14,
         [Description("Kundnamn")] OOI_HEAD_CUSTOMER_NAME = 15,
-        [Description("Speditör")] DISPATCHER_ID = 0,
+        [Description("Speditör")] DISPATCHER_ID = 110,
     }
 }

@@ -20,10 +20,17 @@ namespace BeltaVex.Helpers
                     if (!model.AdkNavFind(agreement, true, true))
                         continue;
 
-                    var t = (T)Activator.CreateInstance(typeof(T));
-                    (t as IDiscountAgreementModelRow).CreateFrom(model);
+                    // Every row of the agreement, up to the next agreement's code.
+                    while (model.Code.ToUpper() == agreement.ToUpper())
+                    {
+                        var t = (T)Activator.CreateInstance(typeof(T));
+                        (t as IDiscountAgreementModelRow).CreateFrom(model);
 
-                    ls.Add(t);
+                        ls.Add(t);
+
+                        if (!model.AdkNavNext())
+                            break;
+                    }
                 }
             }
             return ls;

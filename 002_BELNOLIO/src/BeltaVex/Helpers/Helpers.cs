@@ -360,20 +360,21 @@ namespace BeltaVex.Helpers
                             if (!AdkUtils.IsSqlVersion && !(((BELNOLIO.Adk.Attributes.AdminSinceAttribute)attrSince[0]).V1 < 2018))
                                 continue;
                         }
+                        string fieldtable = table;
                         object[] attrs5 = eprop.GetCustomAttributes(typeof(BELNOLIO.Adk.Attributes.AdminDBTableNameAttribute), true);
                         if (attrs5 != null && attrs5.Length > 0)
                         {
                             BELNOLIO.Adk.Attributes.AdminDBTableNameAttribute ring6 = (BELNOLIO.Adk.Attributes.AdminDBTableNameAttribute)attrs5[0];
                             if (!string.IsNullOrWhiteSpace(ring6.TableName))
                             {
-                                table = ring6.TableName;
+                                fieldtable = ring6.TableName;
                             }
                         }
                         BELNOLIO.Adk.Attributes.AdminDBNameAttribute ring8 = (BELNOLIO.Adk.Attributes.AdminDBNameAttribute)Attrss[0];
                         
-                            if (!string.IsNullOrWhiteSpace(ring8.DbName) && !string.IsNullOrWhiteSpace(table))
+                            if (!string.IsNullOrWhiteSpace(ring8.DbName) && !string.IsNullOrWhiteSpace(fieldtable))
                         {
-                            var infoSub = new InfoSubContainer() { Table = table, FieldName = ring8.DbName, PropertyName = eprop.Name };
+                            var infoSub = new InfoSubContainer() { Table = fieldtable, FieldName = ring8.DbName, PropertyName = eprop.Name };
                             infoc.Add(infoSub);
                         }
                     }

@@ -15,14 +15,18 @@ namespace BeltaVex.Helpers
         {
             using (ODBCHelper sqlhelper = AdkUtils.GetCommonFilesSQLHelper(true))
             {
-                var q = "INSERT INTO[dbo].[SPRAK] (SPRAAKKOD ,BENAEMN, ISO) VALUES (?, ?, ? ) ";
-                var cmd = new OleDbCommand(q, sqlhelper.Connection);
-                var prmlist = new List<OleDbParameter>();
-                prmlist.Add(new OleDbParameter("SPRAAKKOD", code.ToUpper()));
-                prmlist.Add(new OleDbParameter("BENAEMN", name));
-                prmlist.Add(new OleDbParameter("ISO", (iso ? 1 : 0)));
-                cmd.Parameters.AddRange(prmlist.ToArray());
-                cmd.ExecuteNonQuery();
+                var q = AdkUtils.IsSqlVersion ?
+                    "INSERT INTO[dbo].[SPRAK] (SPRAAKKOD ,BENAEMN, ISO) VALUES (?, ?, ? ) " :
+                    "INSERT INTO sprak (SPRAAKKOD ,BENAEMN, ISO) VALUES (?, ?, ? ) ";
+                using (var cmd = new OleDbCommand(q, sqlhelper.Connection))
+                {
+                    var prmlist = new List<OleDbParameter>();
+                    prmlist.Add(new OleDbParameter("SPRAAKKOD", code.ToUpper()));
+                    prmlist.Add(new OleDbParameter("BENAEMN", name));
+                    prmlist.Add(new OleDbParameter("ISO", (iso ? 1 : 0)));
+                    cmd.Parameters.AddRange(prmlist.ToArray());
+                    cmd.ExecuteNonQuery();
+                }
             }
         }
 

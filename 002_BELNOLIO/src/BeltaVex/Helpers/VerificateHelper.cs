@@ -83,7 +83,9 @@ namespace BeltaVex.Helpers
                     tr.YearId = row["AAR_ID"].ToString().Trim();
                     tr.Account = row["KONTO"].ToString().TrimEnd();
                     tr.Project = (row["PROJEKT"] == DBNull.Value ? "" : row["PROJEKT"].ToString()).Trim();
-                    transactions.Add(tr);
+                    // Earlier years are in the opening balance already.
+                    if (tr.YearId == year.Id)
+                        transactions.Add(tr);
                 }
             }
             return transactions.ToArray();

@@ -1412,7 +1412,7 @@ namespace BELNOLIO.Adk.Models
     /// </summary>
     public int Original_order_number
     {
-      get { return Convert.ToInt32(Document_connection_number1); }
+      get { return Convert.ToInt32(Document_connection_number3); }
     }
     #endregion
 

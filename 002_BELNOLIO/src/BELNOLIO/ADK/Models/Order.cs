@@ -441,7 +441,7 @@ namespace BELNOLIO.Adk.Models
         [AdminDBName("KOPPL_DOK2")]
         public int Invoice_number { get { return Convert.ToInt32(Document_connection_number2); } } 
         public int Rest_order_number { get { return Convert.ToInt32(Document_connection_number3); } } 
-        public int Original_order_number { get { return Convert.ToInt32(Document_connection_number1); } }
+        public int Original_order_number { get { return Convert.ToInt32(Document_connection_number4); } }
 
         /// <summary>
         /// True om Delivery_zipcode eller Delivery_mailing_address1  eller båda har värde.
