@@ -23,9 +23,25 @@ namespace BildDokument.Tests
         }
 
         [Fact]
-        public void ConnectToAMissingCompanyFails()
+        public void ConnectToAMissingCompanyFailsWithAnErrorThatCrossesAppDomains()
         {
-            Assert.Throws<AdkConnectionException>(() => DemoCompany.Connect("/nonexistent/company"));
+            var ex = Assert.Throws<AdkConnectionException>(() => DemoCompany.Connect("/nonexistent/company"));
+            var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            using (var stream = new System.IO.MemoryStream())
+            {
+                formatter.Serialize(stream, ex);
+                stream.Position = 0;
+                Assert.Equal(ex.Message, ((AdkConnectionException)formatter.Deserialize(stream)).Message);
+            }
+        }
+
+        [Fact]
+        public void EachFlagOfTheCompanyFileIsReadWhenAnotherIsMissing()
+        {
+            string company = DemoCompany.Copy();
+            System.IO.File.WriteAllText(System.IO.Path.Combine(company, "Ftg.ini"), "[Company]\nName=Demo AB\nCurrencySupplier=1\n");
+            using (DemoCompany.Connect(company))
+                Assert.True(AdkUtils.CurrencySupplierActive);
         }
 
         [Fact]
@@ -166,10 +182,13 @@ namespace BildDokument.Tests
         }
 
         [Fact]
-        public void AnInvoiceRowsAmountInCentsIsRounded()
+        public void AnInvoiceTakesNoOrderNumberAndRoundsItsRowsCents()
         {
             using (DemoCompany.Connect())
+            using (var invoice = new Invoice())
             {
+                invoice.Order_number = null;
+                Assert.Equal(0L, invoice.Order_number);
                 var row = new InvoiceRow(Api.AdkCreateData(7)) { Amount_current_currency = 0.29 };
                 Assert.Equal(29, row.GetAmountInCents());
                 Api.AdkDeleteStruct(row.AdkStruct);

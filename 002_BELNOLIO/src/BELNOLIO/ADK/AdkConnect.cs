@@ -72,6 +72,16 @@ namespace BELNOLIO.Adk
         {
         }
 
+        /// <summary>
+        /// Reads back what GetObjectData wrote.
+        /// </summary>
+        protected AdkConnectionException(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+            Company = info.GetString("Company");
+            CommonFiles = info.GetString("CommonFiles");
+        }
+
         public string Company { get; set; }
         public string CommonFiles { get; set; }
 

@@ -76,7 +76,7 @@ namespace BELNOLIO.Adk
 				allAvailableFields[(int)AdkTables.Artikelgrupper]			= artikelgrupperFaltNamn;
 				allAvailableFields[(int)AdkTables.Artikelkonto]				= artikelkontoFaltNamn;
 				allAvailableFields[(int)AdkTables.Enheter]					= enheterFaltNamn;
-				allAvailableFields[(int)AdkTables.Kostnadsstallen]			= null;
+				allAvailableFields[(int)AdkTables.Kostnadsstallen]			= kostnadsstallenFaltNamn;
 				allAvailableFields[(int)AdkTables.Prislistor]				= prislistorFaltNamn;
 				allAvailableFields[(int)AdkTables.Installningar]			= installningarFaltNamn;
 				allAvailableFields[(int)AdkTables.Inventering]				= inventeringFaltNamn;

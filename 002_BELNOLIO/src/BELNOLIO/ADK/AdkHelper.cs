@@ -243,6 +243,7 @@ namespace BELNOLIO.Adk {
             if (adkstruct != 0) {
                 ADKERROR error = Api.AdkDelete(adkstruct);
                 HandleError(error);
+                Api.AdkDeleteStruct(adkstruct);
                 CreateAdkStructFromAdkTable();
             }
         }
@@ -250,6 +251,7 @@ namespace BELNOLIO.Adk {
         public void DeleteAndForget() {
             ADKERROR error = Api.AdkDelete(adkstruct);
             HandleError(error);
+            Api.AdkDeleteStruct(adkstruct);
             adkstruct = 0;
         }
 
@@ -1057,6 +1059,7 @@ namespace BELNOLIO.Adk {
 
                         int blbl = Convert.ToInt32(vblbl);
                         error = Api.AdkSetBool(adkstruct, fieldno, blbl);
+                        HandleError(error);
                         break;
 
                     case ADK_FIELD_TYPE.DATE:
@@ -1088,6 +1091,7 @@ namespace BELNOLIO.Adk {
                     HandleError(error);
 
                     error = AdkNet4Wrapper.Api.AdkSetDate(adkstruct, fieldno, vd_lng);
+                    HandleError(error);
                     break;
 
                 default:
@@ -1107,6 +1111,7 @@ namespace BELNOLIO.Adk {
 
                     int blbl = Convert.ToInt32(value);
                     error = Api.AdkSetBool(adkstruct, fieldno, blbl);
+                    HandleError(error);
                     break;
 
                 default:
@@ -1243,6 +1248,7 @@ namespace BELNOLIO.Adk {
 
                     default:
                         //This means you need to deallocate rows after
+                        HandleError(error);
                         return false;
                 }
             }
@@ -1265,6 +1271,7 @@ namespace BELNOLIO.Adk {
 
                     default:
                         //This means you need to deallocate rows after
+                        HandleError(error);
                         return false;
                 }
             }

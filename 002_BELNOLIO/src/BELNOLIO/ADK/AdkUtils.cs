@@ -416,7 +416,7 @@ namespace BELNOLIO.Adk {
 				}
 				xa = (XmlAttribute)myMenuItem.SelectSingleNode(@"@App");
 				if (xa == null) {
-					if (!string.IsNullOrWhiteSpace(appname)) {
+					if (!string.IsNullOrWhiteSpace(applinkid)) {
 						xa = xmlDoc.CreateAttribute("App");
 						myMenuItem.Attributes.Append(xa);
 						xa.Value = applinkid;
@@ -505,10 +505,10 @@ namespace BELNOLIO.Adk {
 					IniParser iniparser = new IniParser(ftgini, System.Text.Encoding.GetEncoding("iso-8859-1"));
 					if (iniparser != null) {
 						try {
-							isexclusive = ("1" == iniparser.GetSetting("Company", "Exclusive").Trim());
-							currencyclientactive = ("1" == iniparser.GetSetting("Company", "CurrencyClient").Trim());
-							currencysupplieractive = ("1" == iniparser.GetSetting("Company", "CurrencySupplier").Trim());
-							buildserviceactive = ("1" == iniparser.GetSetting("Byggtjanst", "Active").Trim());
+							isexclusive = ("1" == iniparser.GetSetting("Company", "Exclusive")?.Trim());
+							currencyclientactive = ("1" == iniparser.GetSetting("Company", "CurrencyClient")?.Trim());
+							currencysupplieractive = ("1" == iniparser.GetSetting("Company", "CurrencySupplier")?.Trim());
+							buildserviceactive = ("1" == iniparser.GetSetting("Byggtjanst", "Active")?.Trim());
 						} catch {
 						}
 					}

@@ -85,6 +85,11 @@ namespace BELNOLIO.Adk {
 		/// och raderar dom från minnet
 		/// </summary>
 		static public void Clear() {
+			foreach (int adkstruct in GenericMapClass.AdkStructs) {
+				if (adkstruct != 0) {
+					AdkNet4Wrapper.Api.AdkDeleteStruct(adkstruct);
+				}
+			}
 			Array.Clear(GenericMapClass.AdkStructs, 0, 66);
 		}
 
@@ -111,7 +116,7 @@ namespace BELNOLIO.Adk {
 			string[][] field = AdkFields.GetAvailableFields();
 			if (Table == AdkTables.None) { return null; }
 			int ix = Table.GetHashCode();
-			if (ix > field.Length)
+			if (ix >= field.Length)
 			{
 				throw new Exception(string.Format("Implementation ERROR: Fält {0:d} finns inte angiven som tabell", ix));
 			}

@@ -151,7 +151,7 @@ namespace BELNOLIO.Adk.Models {
             }
             set
             {
-                this.SetAsDouble(1,value.Value); 
+                this.SetAsDouble(1,value ?? 0); 
             }
         }
         
@@ -885,7 +885,7 @@ namespace BELNOLIO.Adk.Models {
             }
             set
             {
-                this.SetAsDouble(57,value.Value); 
+                this.SetAsDouble(57,value ?? 0); 
             }
         }
         

@@ -90,8 +90,10 @@ namespace BELNOLIO.Adk.Models
                 case 79:
                     return false;
                 case 78:
+                case 115:
                     return false;
                 default:
+                    HandleError(err);
                     break;
             }
 

@@ -56,7 +56,7 @@ namespace BELNOLIO.Adk.Models
         /// ‘E’  = Extern rad
         /// </summary>
         [AdminDBName("TILLAGD")]
-        public bool Added { get { return AsBoolean(6); } }
+        public string Added { get { return AsString(6); } }
 
         /// <summary>
         /// Raderad(‘P’, ‘S’ eller ‘E’).
