@@ -1473,18 +1473,19 @@ namespace BELNOLIO.Adk {
             int rowCount, rowDataFieldIdx;
             string parentDoc;
             GetChildRowData(out rowCount, out rowDataFieldIdx, out parentDoc);
+            AdkTables rowTable = GetChildTableFor(adktable);
 
             for (int i = 0; i < n; i++) {
                 int pntr = 0;
                 HandleError(Api.AdkGetData(adkstruct, rowDataFieldIdx, i, ref pntr));
-                AdkHelper source = new AdkHelper(GetChildTableFor(adktable), pntr);
-                AdkHelper target = new AdkHelper(GetChildTableFor(adktable), Api.AdkGetDataRow(rowblock, i));
+                AdkHelper source = new AdkHelper(rowTable, pntr);
+                AdkHelper target = new AdkHelper(rowTable, Api.AdkGetDataRow(rowblock, i));
 
                 int first = 0, last = 0;
                 source.GetTableSpan(ref first, ref last);
                 for (int f = first; f < last; f++) {
                     ADK_FIELD_TYPE fieldtype = (ADK_FIELD_TYPE)0;
-                    if (Api.AdkGetType(pntr, f, ref fieldtype).lRc != 0 || !Api.AdkIsReadWrite(target.adkstruct, f)) {
+                    if (Api.AdkGetType(pntr, f, ref fieldtype).lRc != 0 || target.IsReadOnly(f)) {
                         continue;
                     }
 
