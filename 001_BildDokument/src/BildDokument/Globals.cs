@@ -158,13 +158,13 @@ namespace BildDokument
 		public void Load()
 		{
 			// Load from data file
-			string datadir = GetCommonDataFile(Defs.SettingsFilename);
+			string filename = GetCommonDataFile(Defs.SettingsFilename);
 			// Cleared first so that a failed read leaves null and falls through to the defaults
 			// below.
 			settings = null;
 			try
 			{
-				List<StdAppSettings> settingslist = StdAppSettings.DeserializeFromXML(datadir);
+				List<StdAppSettings> settingslist = StdAppSettings.DeserializeFromXML(filename);
 				// Only the first stored entry is used; a missing file, bad XML or an empty list
 				// lands in the catch, is logged, and defaults are used.
 				settings = settingslist[0];

@@ -396,11 +396,11 @@ namespace BildDokument
                             // profile's name, with the %U, %R and %F tokens copied in unchanged.
                             // Any failure goes to the message log and the debug log and does not
                             // stop the rest of the command.
-                            List<KeyValuePair<string, string>> visperlist = new List<KeyValuePair<string, string>>();
+                            List<KeyValuePair<string, string>> menuentries = new List<KeyValuePair<string, string>>();
 
                             foreach (Profile pr in Globals.Instance.Settings.Templates)
                             {
-                                visperlist.Add(new KeyValuePair<string, string>(
+                                menuentries.Add(new KeyValuePair<string, string>(
                                     string.Format(@"{0:s}",
                                     pr.ProfileDisplayName),
                                     string.Format(@"/action printnamed /template {0:s} /id %U /register %R /vismapath %F", pr.ProfileName)));
@@ -408,7 +408,7 @@ namespace BildDokument
 
                             // Each pair becomes an entry of the accounting system's menu, found
                             // again by its title, under a menu of the program's own.
-                            foreach (var item in visperlist)
+                            foreach (var item in menuentries)
                                 BELNOLIO.Adk.AdkUtils.InstallVismaIntegrationKey(AssemblyInfo.Title, AssemblyInfo.Title, Application.ExecutablePath, item.Value, item.Key, null, item.Key);
                         }
                         catch (Exception ex)

@@ -40,7 +40,7 @@ namespace BildDokument
 
             #region check if program is already started
 
-            var status = false;
+            var firstinstance = false;
 
             LogController.Init();
             PipeServer.PipeName = "BildDokument" + SystemInformation.UserName;
@@ -50,12 +50,12 @@ namespace BildDokument
             }
             catch
             {
-                status = true;
+                firstinstance = true;
             }
 
             #endregion
 
-            if (status)
+            if (firstinstance)
             {
                 PipeServer.StartNewPipes = true;
                 PipeServer.StartPipe();

@@ -1,5 +1,5 @@
 using BildDokument.Controllers;
-using BELNOLIO.WebUpdating.Modelsw;
+using BELNOLIO.WebUpdating.Models;
 using System;
 using System.Diagnostics;
 using System.IO;

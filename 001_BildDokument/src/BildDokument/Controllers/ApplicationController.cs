@@ -603,12 +603,12 @@ namespace BildDokument.Controllers
                         rows.Add(textRow);
                     }
 
-                    var textrows = rows.Where(x => x.Row.IsArticleRow).ToList();
-                    textrows.ToList().ForEach(w => rows.Remove(w));
+                    var articlerows = rows.Where(x => x.Row.IsArticleRow).ToList();
+                    articlerows.ToList().ForEach(w => rows.Remove(w));
                     rows.ForEach(w => w.IsTextRow = true);
                     var dic = new Dictionary<string, BildDocumentOfferRowCustom1>();
 
-                    foreach (var row in textrows.ToArray())
+                    foreach (var row in articlerows.ToArray())
                     {
                         string baseartno = NormeFenHelper.GetBaseArticleNo(row.Article.ArticleNumber);
                         if (dic.ContainsKey(baseartno))

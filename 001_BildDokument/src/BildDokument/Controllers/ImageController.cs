@@ -12,36 +12,36 @@ namespace BildDokument.Controllers
     {
         public static Image ResizeImage(String originalFile, string newFile, int maxWidth, int maxHeight, bool onlyResizeIfWider)
         {
-            using (var var_orgImage = Image.FromFile(originalFile))
+            using (var orgImage = Image.FromFile(originalFile))
             {
-                var_orgImage.RotateFlip(RotateFlipType.Rotate180FlipNone);
-                var_orgImage.RotateFlip(RotateFlipType.Rotate180FlipNone);
+                orgImage.RotateFlip(RotateFlipType.Rotate180FlipNone);
+                orgImage.RotateFlip(RotateFlipType.Rotate180FlipNone);
                 if (onlyResizeIfWider)
                 {
-                    if (var_orgImage.Width <= maxWidth)
+                    if (orgImage.Width <= maxWidth)
                     {
-                        maxWidth = var_orgImage.Width;
+                        maxWidth = orgImage.Width;
                     }
                 }
 
-                var var_newWidth = maxWidth;
+                var newWidth = maxWidth;
 
-                int var_newHeight = (var_orgImage.Height * var_newWidth) / var_orgImage.Width;
+                int newHeight = (orgImage.Height * newWidth) / orgImage.Width;
 
-                if (var_newHeight > maxHeight)
+                if (newHeight > maxHeight)
                 {
                     // Resize with height instead
-                    var_newWidth = (var_orgImage.Width * maxHeight) / var_orgImage.Height;
-                    var_newHeight = maxHeight;
+                    newWidth = (orgImage.Width * maxHeight) / orgImage.Height;
+                    newHeight = maxHeight;
                 }
 
-                var var_newImage = (Bitmap)var_orgImage.GetThumbnailImage(var_newWidth, var_newHeight, null, System.IntPtr.Zero);
+                var newImage = (Bitmap)orgImage.GetThumbnailImage(newWidth, newHeight, null, System.IntPtr.Zero);
 
                 var resize = Settings.Default.ResizeResolution == 0 ? 96 : Settings.Default.ResizeResolution;
 
-                var_newImage.SetResolution(resize, resize);
+                newImage.SetResolution(resize, resize);
 
-                return var_newImage;
+                return newImage;
             }
         }
 
@@ -49,7 +49,7 @@ namespace BildDokument.Controllers
         public static List<string> GetImageLocationFor(Article article, BildDokument.DataTypes.Profile profile, bool useShortName = false)
         {
             var result = new List<string>();
-            var magzPath = Path.Combine(Globals.Instance.Settings.CompanyPath, "bilder");
+            var imageFolderPath = Path.Combine(Globals.Instance.Settings.CompanyPath, "bilder");
 
             foreach (var fp in Globals.Instance.Settings.ImagePriority)
             {
@@ -64,7 +64,7 @@ namespace BildDokument.Controllers
                 {
                     case DataTypes.FolderItemType.VismaArtnrDocument:
                         // Visma artnr bild
-                        var p = magzPath;
+                        var p = imageFolderPath;
 
                         try
                         {
@@ -126,7 +126,7 @@ namespace BildDokument.Controllers
         public static List<string> GetImageLocationFor(Models.ArticleModel article, BildDokument.DataTypes.Profile profile, bool useShortName = false)
         {
             var result = new List<string>();
-            var magzPath = Path.Combine(Globals.Instance.Settings.CompanyPath, "bilder");
+            var imageFolderPath = Path.Combine(Globals.Instance.Settings.CompanyPath, "bilder");
 
             foreach (var fp in Globals.Instance.Settings.ImagePriority)
             {
@@ -141,7 +141,7 @@ namespace BildDokument.Controllers
                 {
                     case DataTypes.FolderItemType.VismaArtnrDocument:
                         // Visma artnr bild
-                        var p = magzPath;
+                        var p = imageFolderPath;
 
                         try
                         {

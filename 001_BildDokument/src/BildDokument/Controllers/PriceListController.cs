@@ -99,9 +99,9 @@ namespace BildDokument.Controllers
 
                 var p = pricelists.Select(x => x.ToUpper()).ToArray();
 
-                var i = articleNo.ToUpper();
+                var artno = articleNo.ToUpper();
 
-                while (helper.ArticleNumber.ToUpper() == i)
+                while (helper.ArticleNumber.ToUpper() == artno)
                 {
                     var priceList = helper.PriceList.ToUpper();
 
@@ -160,9 +160,9 @@ namespace BildDokument.Controllers
 
                 var p = pricelists.Select(x => x.ToUpper()).ToArray();
 
-                var i = articleNo.ToUpper();
+                var artno = articleNo.ToUpper();
 
-                while (helper.ArticleNumber.ToUpper() == i)
+                while (helper.ArticleNumber.ToUpper() == artno)
                 {
                     var priceList = helper.PriceList.ToUpper();
 
@@ -204,7 +204,7 @@ namespace BildDokument.Controllers
 
                 foreach (var n in articles)
                 {
-                    var prefs = new PriceListItemCache
+                    var item = new PriceListItemCache
                     {
                         ArticleNo = n,
                         Currency = this.Get(p).Currency,
@@ -212,7 +212,7 @@ namespace BildDokument.Controllers
                         PriceListCode = p
                     };
 
-                    t.Add(prefs);
+                    t.Add(item);
 
                     if (!helper.AdkNavFind(n))
                     {
@@ -223,7 +223,7 @@ namespace BildDokument.Controllers
                     {
                         if (helper.PriceList.ToUpper() == p.ToUpper())
                         {
-                            prefs.Price = Convert.ToDecimal(helper.Price);
+                            item.Price = Convert.ToDecimal(helper.Price);
                             break;
                         }
 

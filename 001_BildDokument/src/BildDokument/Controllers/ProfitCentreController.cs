@@ -12,9 +12,9 @@ namespace BildDokument.Controllers
     {
         private static ProfitCentreController instance;
         /// <summary>
-        /// Holds the profit-centre table despite its name. It stays null until Init runs.
+        /// Holds the profit-centre table. It stays null until Init runs.
         /// </summary>
-        private AdkHelper adkaccount = null;
+        private AdkHelper adkprofitcentre = null;
 
         public static ProfitCentreController Instance
         {
@@ -31,8 +31,8 @@ namespace BildDokument.Controllers
 
         public void Init ()
         {
-            this.adkaccount = new AdkHelper (AdkTables.ProfitCentres);
-            this.adkaccount.AdkSortOrder = AdkNet4Wrapper.Api.ADK_SORT_ORDER.PROFITCENTRE301;
+            this.adkprofitcentre = new AdkHelper (AdkTables.ProfitCentres);
+            this.adkprofitcentre.AdkSortOrder = AdkNet4Wrapper.Api.ADK_SORT_ORDER.PROFITCENTRE301;
         }
 
         public ProfitCentreModel Get(string code)
@@ -40,9 +40,9 @@ namespace BildDokument.Controllers
             ProfitCentreModel model = null;
 
             // A match leaves the helper on the found row for CreateModel to read.
-            if (this.adkaccount.AdkNavFind (code, true, true))
+            if (this.adkprofitcentre.AdkNavFind (code, true, true))
             {
-                model = CreateModel (this.adkaccount);
+                model = CreateModel (this.adkprofitcentre);
             }
 
             return model;

@@ -41,7 +41,7 @@ namespace BildDokument.UserControls
             System.Windows.Forms.Label defaultMaxWidthLabel = new System.Windows.Forms.Label();
             System.Windows.Forms.Label defaultImageFolderLabel = new System.Windows.Forms.Label();
             System.Windows.Forms.Label label1 = new System.Windows.Forms.Label();
-            this.duff1 = new BildDokument.ImageSortOrderControl();
+            this.imageSortOrderControl1 = new BildDokument.ImageSortOrderControl();
             System.Windows.Forms.Label label2 = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.stdAppSettingsBindingSource)).BeginInit();
             this.SuspendLayout();
@@ -137,12 +137,12 @@ namespace BildDokument.UserControls
             label1.TabIndex = 8;
             label1.Text = "(Om dessa är noll sker ingen skalning.)";
             // 
-            // duff1
+            // imageSortOrderControl1
             // 
-            this.duff1.Location = new System.Drawing.Point(6, 162);
-            this.duff1.Name = "duff1";
-            this.duff1.Size = new System.Drawing.Size(473, 155);
-            this.duff1.TabIndex = 9;
+            this.imageSortOrderControl1.Location = new System.Drawing.Point(6, 162);
+            this.imageSortOrderControl1.Name = "imageSortOrderControl1";
+            this.imageSortOrderControl1.Size = new System.Drawing.Size(473, 155);
+            this.imageSortOrderControl1.TabIndex = 9;
             // 
             // label2
             // 
@@ -160,7 +160,7 @@ namespace BildDokument.UserControls
             this.Controls.Add(this.label3);
             this.Controls.Add(this.bestLevDatumLoockUp);
             this.Controls.Add(label2);
-            this.Controls.Add(this.duff1);
+            this.Controls.Add(this.imageSortOrderControl1);
             this.Controls.Add(label1);
             this.Controls.Add(this.button1);
             this.Controls.Add(defaultImageFolderLabel);
@@ -184,7 +184,7 @@ namespace BildDokument.UserControls
         private System.Windows.Forms.TextBox defaultMaxHeightTextBox;
         private System.Windows.Forms.TextBox defaultMaxWidthTextBox;
         private System.Windows.Forms.TextBox defaultImageFolderTextBox;
-        private ImageSortOrderControl duff1;
+        private ImageSortOrderControl imageSortOrderControl1;
         private System.Windows.Forms.TextBox bestLevDatumLoockUp;
 
         #endregion

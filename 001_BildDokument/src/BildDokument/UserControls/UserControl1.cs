@@ -27,7 +27,7 @@ namespace BildDokument.UserControls
             set
             { 
                 stdAppSettingsBindingSource.DataSource = value;
-                duff1.DataSource = value as DataTypes.StdAppSettings;
+                imageSortOrderControl1.DataSource = value as DataTypes.StdAppSettings;
             }
         }
 

@@ -12,7 +12,7 @@ namespace BELNOLIO.Setup.Models
 
         internal static VismaSetupConfig CreateFrom(XDocument sampledocument)
         {
-            var variables = sampledocument.Element("setup").Element("VISMA_COMPANY_PATH");
+            var vismacompanydir = sampledocument.Element("setup").Element("VISMA_COMPANY_PATH");
             var vismainstalldir = sampledocument.Element("setup").Element("VISMA_INSTALLATION_PATH");
             var vismacommondir = sampledocument.Element("setup").Element("VISMA_COMMONFILES_PATH");
 
@@ -23,9 +23,9 @@ namespace BELNOLIO.Setup.Models
                 VismaAdminInstallDir = null
             };
 
-            if (variables != null && !string.IsNullOrEmpty(variables.Value))
+            if (vismacompanydir != null && !string.IsNullOrEmpty(vismacompanydir.Value))
             {
-                ret.CompanyPath = variables.Value.Trim();
+                ret.CompanyPath = vismacompanydir.Value.Trim();
             }
 
             if (vismainstalldir != null && !string.IsNullOrEmpty(vismainstalldir.Value))

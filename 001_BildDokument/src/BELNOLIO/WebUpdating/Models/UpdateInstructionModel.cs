@@ -5,7 +5,7 @@
 using System.Collections.Generic;
 
 
-namespace BELNOLIO.WebUpdating.Modelsw
+namespace BELNOLIO.WebUpdating.Models
 {
     public class UpdateInstructionModel
     {
