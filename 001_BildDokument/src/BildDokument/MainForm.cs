@@ -401,8 +401,7 @@ namespace BildDokument
                             foreach (Profile pr in Globals.Instance.Settings.Templates)
                             {
                                 menuentries.Add(new KeyValuePair<string, string>(
-                                    string.Format(@"{0:s}",
-                                    pr.ProfileDisplayName),
+                                    pr.ProfileDisplayName,
                                     string.Format(@"/action printnamed /template {0:s} /id %U /register %R /vismapath %F", pr.ProfileName)));
                             }
 

@@ -16,7 +16,7 @@ namespace BildDokument
         {
             #region Installation
 
-            var setup = (from string a in Environment.GetCommandLineArgs()
+            var setup = (from a in Environment.GetCommandLineArgs()
                                where a.Equals(@"/setup")
                          select true).Count();
             if (setup > 0) // call with /setup parameter

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Collections;
 using FastReport;
 
 namespace BildDokument
@@ -26,7 +25,7 @@ namespace BildDokument
 
             var r = new Report();
 
-            r.RegisterData((IEnumerable)body, "Artiklar");
+            r.RegisterData(body, "Artiklar");
             r.Design(true);
         }
     }

@@ -173,13 +173,12 @@ namespace BELNOLIO.WebUpdating
             {
                 return new string[0];
             }
-            string basepath = System.IO.Path.Combine(WorkFolder, folder);
 
             string[] files = System.IO.Directory.GetFiles(path, "*.*", System.IO.SearchOption.AllDirectories);
 
             for (int i = 0; i < files.Length; i++)
             {
-                files[i] = ToRelativePath(basepath, files[i]);
+                files[i] = ToRelativePath(path, files[i]);
             }
 
             return files;

@@ -195,7 +195,6 @@ namespace BildDokument.Controllers
 
                 // add articles to report adapter
                 ArticleController ctrl = new ArticleController();
-                SearchArticleHelper filters = new SearchArticleHelper();
                 SearchArticleQuery query = null;
                 string[] articles = ctrl.GetArticleNumbers(job.Settings as ArticleSettings, query).ToArray();
                 PrmController pc = new PrmController();
@@ -558,10 +557,8 @@ namespace BildDokument.Controllers
                 {
                     doc.LoadRows();
 
-                    var docs = new List<Offer>();
                     var rows = new List<BildDocumentOfferRowCustom1>();
 
-                    docs.Add(doc);
                     foreach (var row in doc.rows)
                     {
                         BildDocumentOfferRowCustom1 textRow = new BildDocumentOfferRowCustom1();
@@ -716,10 +713,8 @@ namespace BildDokument.Controllers
                 var doc = octr.GetOffer(job.Offerno);
                 doc.LoadRows();
 
-                var docs = new List<Offer>();
                 var rows = new List<BildDokumentOfferRow>();
 
-                docs.Add(doc);
                 foreach (var row in doc.rows)
                 {
                     BildDokumentOfferRow textRow = new BildDokumentOfferRow();
@@ -841,11 +836,9 @@ namespace BildDokument.Controllers
                 var doc = octr.GetOrder(job.Ordernr);
                 doc.LoadRows();
 
-                var docs = new List<Order>();
                 var rows = new List<BildDokumentOrderRow>();
                 try
                 {
-                    docs.Add(doc);
                     foreach (var row in doc.rows)
                     {
                         BildDokumentOrderRow textRow = new BildDokumentOrderRow();
@@ -970,11 +963,9 @@ namespace BildDokument.Controllers
                 var doc = booking.Get(job.BookingNo);
                 doc.LoadRows();
 
-                var docs = new List<Booking>();
                 var rows = new List<BildDokumentBookingRow>();
                 try
                 {
-                    docs.Add(doc);
                     foreach (var row in doc.rows)
                     {
                         BildDokumentBookingRow textRow = new BildDokumentBookingRow();
@@ -1103,7 +1094,7 @@ namespace BildDokument.Controllers
                     var data = (from num in pric.GetAllArticlesInPriceList(job.PriceList) orderby num.ArticleNo.ToUpper() select num).ToArray();
 
                     var entriesDict = data.GroupBy(x => x.ArticleNo).Select(y => y.First()).ToDictionary(w => w.ArticleNo.ToUpper());
-                    foreach (string artno in (from num in (from x in data select x.ArticleNo.ToUpper()) select num).Distinct().ToArray())
+                    foreach (string artno in (from x in data select x.ArticleNo.ToUpper()).Distinct().ToArray())
                     {
                         try
                         {
@@ -1139,10 +1130,6 @@ namespace BildDokument.Controllers
                         grouprows.AddRange(rows);
                         foreach (var row in (from w in grouprows orderby w.Article.ArticleNumber.ToUpper() select w))
                         {
-                            string key = "_" + row.Article.ArticleNumber.ToUpper();
-                            PriceListGroupItemModel group = new PriceListGroupItemModel();
-                            group.Add(row);
-
                             var image = GetDefaultImage(ImageController.GetImageLocationFor(row.Article, job.Settings, false));
                             if (image != null)
                             {
@@ -1192,7 +1179,7 @@ namespace BildDokument.Controllers
                     }
                     finally
                     {
-                        foreach (var rel in from x in grouprows select x)
+                        foreach (var rel in grouprows)
                         {
                             rel.Dispose();
                         }
@@ -1479,7 +1466,6 @@ namespace BildDokument.Controllers
 
         internal static string GetDefaultImageLocation(List<string> images, string articleno)
         {
-            string image = string.Empty;
             string cacheLocation = FilesystemHelper.GetApplicationFolder(Defs.ApplicationFolders.ImageCache);
             string imageLocation = Path.Combine(cacheLocation, articleno + ".png");
             if (File.Exists(imageLocation))
@@ -1521,7 +1507,7 @@ namespace BildDokument.Controllers
                 }
             }
 
-            return image;
+            return string.Empty;
         }
     }
 }

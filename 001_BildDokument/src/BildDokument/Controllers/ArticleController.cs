@@ -5,7 +5,6 @@ using BELNOLIO.Adk;
 using BELNOLIO.Adk.Models;
 using System;
 using System.Collections.Generic;
-using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using System.Linq;

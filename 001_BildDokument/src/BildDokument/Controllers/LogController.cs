@@ -80,7 +80,7 @@ namespace BildDokument.Controllers
             OnNewMessage?.Invoke(line);
         }
 
-        public void AddEvent(string message, EventCode code = 0)
+        public void AddEvent(string message, EventCode code = EventCode.General)
         {
             if (code == EventCode.Visma)
                 message = "Visma: " + message;

@@ -255,7 +255,7 @@ namespace BildDokument.Controllers
 
                 var priceList = p.ToUpper();
 
-                LogController.Instance.AddEvent($"Hämtar artiklar som igår i prislista {p.ToString()}");
+                LogController.Instance.AddEvent($"Hämtar artiklar som igår i prislista {p}");
 
                 while(found)
                 {

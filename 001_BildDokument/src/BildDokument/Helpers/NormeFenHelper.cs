@@ -25,9 +25,7 @@ namespace BildDokument.Helpers
                 return str.ToUpper();
             }
 
-            string ret = str.Substring(0, pos).ToUpper();
-
-            return ret;
+            return str.Substring(0, pos).ToUpper();
         }
 
         public static NormeFenData GetTDData(string str)

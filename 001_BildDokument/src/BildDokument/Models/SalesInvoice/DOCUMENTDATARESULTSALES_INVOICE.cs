@@ -276,7 +276,7 @@ namespace BildDokument.Models.SalesInvoice {
             if (SALES_INVOICE_PURCHASE_ROWS != null)
                 ledgerAccounts.AddRange(SALES_INVOICE_PURCHASE_ROWS.Where(row => row.LEDGERNUMBER != string.Empty).Select(row => row.LEDGERNUMBER));
 
-            return ledgerAccounts.Select(account => account).Distinct().ToArray();
+            return ledgerAccounts.Distinct().ToArray();
         }
 
         /// <summary>
