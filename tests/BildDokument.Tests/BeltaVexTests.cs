@@ -194,13 +194,13 @@ namespace BildDokument.Tests
                 Assert.Equal(DiscountAgreementHelper<Item>.Get(model).Select(d => d.Text), DiscountAgreementHelper<Item>.GetFromDiscountAgreementsSQL().Select(d => d.Text));
             }
             Assert.Equal(new[] { "K2" }, Keys(DiscountAgreementHelper<Item>.GetFromDiscountAgreementsSQLAndCondition("prisl = 'A'")));
-            Assert.Equal(new[] { "FAST" }, DiscountAgreemenRowHelper<Item>.Get(new[] { "K2" }).Select(r => r.Text));
-            Assert.Equal(new[] { "100", "VERK" }, DiscountAgreemenRowHelper<Item>.Get(new[] { "K1" }).Select(r => r.Text));
+            Assert.Equal(new[] { "FAST" }, DiscountAgreementRowHelper<Item>.Get(new[] { "K2" }).Select(r => r.Text));
+            Assert.Equal(new[] { "100", "VERK" }, DiscountAgreementRowHelper<Item>.Get(new[] { "K1" }).Select(r => r.Text));
             using (var model = new CustomerDiscountRow())
             {
-                Assert.Equal(new[] { "K1", "K1", "K2" }, Keys(DiscountAgreemenRowHelper<Item>.Get(model)));
+                Assert.Equal(new[] { "K1", "K1", "K2" }, Keys(DiscountAgreementRowHelper<Item>.Get(model)));
             }
-            Assert.Equal(2, DiscountAgreemenRowHelper<Item>.GetFromDiscountAgreementRowsSQLAndCondition("kundrbtnr = 'K1'").Count);
+            Assert.Equal(2, DiscountAgreementRowHelper<Item>.GetFromDiscountAgreementRowsSQLAndCondition("kundrbtnr = 'K1'").Count);
         }
 
         [Fact]

@@ -27,7 +27,7 @@ namespace BeltaVex.Helpers
                         break;
 
                     var newobject = (T)Activator.CreateInstance(typeof(T));
-                    (newobject as IContactHelper).CreateFrom(model);
+                    (newobject as IContactCacheModel).CreateFrom(model);
                     r.Add(newobject);
                     exists = model.AdkNavNext();
                 }
@@ -38,7 +38,7 @@ namespace BeltaVex.Helpers
         }
     }
 
-    public class ContactLMSimple : IContactHelper
+    public class ContactLMSimple : IContactCacheModel
     {
         public double? Id { get; set; }
         public string Sign { get; set; }

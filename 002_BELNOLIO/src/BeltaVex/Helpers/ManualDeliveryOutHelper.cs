@@ -16,7 +16,7 @@ namespace BeltaVex.Helpers
             for (var finished = model.AdkNavFirst(); finished; finished = model.AdkNavNext(1))
             {
                 var t = (T)Activator.CreateInstance(typeof(T));
-                (t as IDeliveryOutHelper).CreateFrom(model);
+                (t as IDeliveryOutCacheModel).CreateFrom(model);
 
                 ls.Add(t);
             }
@@ -68,7 +68,7 @@ namespace BeltaVex.Helpers
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     var t = (T)Activator.CreateInstance(typeof(T));
-                    (t as IDeliveryOutHelper).CreateFrom(dt.Rows[i]);
+                    (t as IDeliveryOutCacheModel).CreateFrom(dt.Rows[i]);
 
                     ls.Add(t);
                 }

@@ -4,7 +4,7 @@ using System.Data;
 
 namespace BeltaVex.Helpers
 {
-    public class ManualDeliveryOutLookupModel : IDeliveryOutHelper
+    public class ManualDeliveryOutLookupModel : IDeliveryOutCacheModel
     {
         #region Properties
         public string Account { get; private set; }

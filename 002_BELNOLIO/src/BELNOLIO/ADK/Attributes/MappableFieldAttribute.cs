@@ -8,7 +8,7 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Reflection;
 
-namespace BELNOLIO.ADK.Attributes
+namespace BELNOLIO.Adk.Attributes
 {
     class MappableFieldAttribute : Attribute
     {

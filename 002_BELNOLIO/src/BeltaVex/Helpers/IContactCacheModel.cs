@@ -2,7 +2,7 @@ using BELNOLIO.Adk.Models;
 
 namespace BeltaVex.Helpers
 {
-    public interface IContactHelper
+    public interface IContactCacheModel
     {
         void CreateFrom(Contact a);
     }

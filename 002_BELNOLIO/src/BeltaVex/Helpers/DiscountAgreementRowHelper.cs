@@ -7,7 +7,7 @@ using System.Data;
 
 namespace BeltaVex.Helpers
 {
-    public class DiscountAgreemenRowHelper<T>
+    public class DiscountAgreementRowHelper<T>
     {
         public static List<T> Get(string[] agreements)
         {

@@ -6,7 +6,7 @@ namespace BeltaVex.Helpers
     /// <summary>
     /// Generic interface that hndles a cache of Model data
     /// </summary>
-    public interface IDeliveryOutHelper
+    public interface IDeliveryOutCacheModel
     {
         void CreateFrom(ManualDeliveryOut model);
 
