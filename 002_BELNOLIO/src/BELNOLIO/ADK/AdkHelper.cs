@@ -49,8 +49,8 @@ namespace BELNOLIO.Adk {
             return price;
         }
 
-        public bool IsReadOnly(int columnPivot) {
-            return !Api.AdkIsReadWrite(adkstruct, columnPivot);
+        public bool IsReadOnly(int field) {
+            return !Api.AdkIsReadWrite(adkstruct, field);
         }
 
         public static double? AdkGetVatpercentOnArticle(string articleNo) {
@@ -118,8 +118,8 @@ namespace BELNOLIO.Adk {
                 System.Text.StringBuilder _errorText = new System.Text.StringBuilder();
                 _errorText.Append(string.Format("Visma Integration felkod {0}: ", error.lRc));
                 string text = new string(' ', 200);
-                int errcode = 0;
-                Api.AdkGetErrorText(ref error, errcode, ref text, 200);
+                int textType = 0;
+                Api.AdkGetErrorText(ref error, textType, ref text, 200);
                 _errorText.Append(text);
                 if (error.lDbTable != 0 || error.lField != 0) {
                     _errorText.Append("(");
@@ -195,7 +195,7 @@ namespace BELNOLIO.Adk {
         /// </summary>
         /// <remarks>Some tables need to have child states deconstructed first.</remarks>
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose(bool p) {
+        protected virtual void Dispose(bool disposing) {
             if (adktable == AdkTables.Orderrows) {
                 // Matching rows etc. needs further deconstruction.
                 return;
@@ -415,8 +415,8 @@ namespace BELNOLIO.Adk {
                         break;
 
                     case ADK_FIELD_TYPE.DOUBLE:
-                        double dlbl = 0;
-                        error = Api.AdkGetDouble(adkstruct, fieldno, ref dlbl);
+                        double doubleValue = 0;
+                        error = Api.AdkGetDouble(adkstruct, fieldno, ref doubleValue);
 
                         if (CheckForInactiveFields(error)) {
                             return false;
@@ -431,19 +431,19 @@ namespace BELNOLIO.Adk {
                         }
 
                         HandleError(error);
-                        value = Convert.ToBoolean(dlbl);
+                        value = Convert.ToBoolean(doubleValue);
                         break;
 
                     case ADK_FIELD_TYPE.BOOL:
-                        int blbl = 0;
-                        error = Api.AdkGetBool(adkstruct, fieldno, ref blbl);
+                        int flagAsInt = 0;
+                        error = Api.AdkGetBool(adkstruct, fieldno, ref flagAsInt);
 
                         if (CheckForInactiveFields(error)) {
                             return false;
                         }
 
                         HandleError(error);
-                        value = Convert.ToBoolean(blbl);
+                        value = Convert.ToBoolean(flagAsInt);
                         break;
                     case ADK_FIELD_TYPE.DATE:
                         throw new Exception("Cannot access a DateField as boolean");
@@ -611,9 +611,9 @@ namespace BELNOLIO.Adk {
                 ADKERROR aker = Api.AdkGetDate(adkstruct, tsf, ref dlng);
 
                 var v = new string(' ', 20);
-                ADKERROR ake = Api.AdkLongToDateTime(dlng, ref v, 20);
+                ADKERROR conversionError = Api.AdkLongToDateTime(dlng, ref v, 20);
 
-                HandleError(ake);
+                HandleError(conversionError);
                 value = DateTime.ParseExact(v, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
             }
             catch (Exception ex) {
@@ -1043,22 +1043,22 @@ namespace BELNOLIO.Adk {
                         break;
 
                     case ADK_FIELD_TYPE.DOUBLE:
-                        double dlbl = double.Parse(value, CultureInfo.CurrentCulture);
-                        error = Api.AdkSetDouble(adkstruct, fieldno, dlbl);
+                        double number = double.Parse(value, CultureInfo.CurrentCulture);
+                        error = Api.AdkSetDouble(adkstruct, fieldno, number);
                         HandleError(error);
                         break;
 
                     case ADK_FIELD_TYPE.BOOL:
-                        var vblbl = false;
+                        var flag = false;
                         try {
-                            vblbl = bool.Parse(value);
+                            flag = bool.Parse(value);
                         }
                         catch (Exception ex) {
                             throw new Exception("Failed to parse " + value.ToString() + " into boolean." + ex.Message);
                         }
 
-                        int blbl = Convert.ToInt32(vblbl);
-                        error = Api.AdkSetBool(adkstruct, fieldno, blbl);
+                        int flagAsInt = Convert.ToInt32(flag);
+                        error = Api.AdkSetBool(adkstruct, fieldno, flagAsInt);
                         HandleError(error);
                         break;
 
@@ -1109,8 +1109,8 @@ namespace BELNOLIO.Adk {
             switch (fieldtype) {
                 case ADK_FIELD_TYPE.BOOL:
 
-                    int blbl = Convert.ToInt32(value);
-                    error = Api.AdkSetBool(adkstruct, fieldno, blbl);
+                    int flagAsInt = Convert.ToInt32(value);
+                    error = Api.AdkSetBool(adkstruct, fieldno, flagAsInt);
                     HandleError(error);
                     break;
 
@@ -1524,50 +1524,50 @@ namespace BELNOLIO.Adk {
         }
 
         private static AdkTables GetChildTableFor(AdkTables table) {
-            AdkTables man = AdkTables.Orderrows; //Default
+            AdkTables childTable = AdkTables.Orderrows; //Default
 
             switch (table) {
                 case AdkTables.Order:
-                    man = AdkTables.Orderrows; //Orderrader
+                    childTable = AdkTables.Orderrows; //Orderrader
                     break;
 
                 case AdkTables.Invoice:
-                    man = AdkTables.Invoicerow; //Fakturarader
+                    childTable = AdkTables.Invoicerow; //Fakturarader
                     break;
 
                 case AdkTables.Verifications:
-                    man = AdkTables.VerificationRows; //Verifikatrader
+                    childTable = AdkTables.VerificationRows; //Verifikatrader
                     break;
 
                 case AdkTables.KolliHuvud:
-                    man = AdkTables.KolliRows; //KolliRader
+                    childTable = AdkTables.KolliRows; //KolliRader
                     break;
 
                 case AdkTables.DeliveryNote:
-                    man = AdkTables.DeliveryNoteRows; //FolljesedelRader
+                    childTable = AdkTables.DeliveryNoteRows; //FolljesedelRader
                     break;
 
                 case AdkTables.Booking:
-                    man = AdkTables.BookingRows; //Bestallningsrader
+                    childTable = AdkTables.BookingRows; //Bestallningsrader
                     break;
 
                 case AdkTables.SupplierInvoice:
-                    man = AdkTables.SupplierInvoicerows; //Leverantorsfakturarader
+                    childTable = AdkTables.SupplierInvoicerows; //Leverantorsfakturarader
                     break;
 
                 case AdkTables.Agreements:
-                    man = AdkTables.AgreementRows; //Avtalsrader
+                    childTable = AdkTables.AgreementRows; //Avtalsrader
                     break;
 
                 case AdkTables.Offer:
-                    man = AdkTables.OfferRows; //Offertrader
+                    childTable = AdkTables.OfferRows; //Offertrader
                     break;
 
                 default:
                     throw new NotImplementedException("GetChildTable:: " + table.ToString());
             }
 
-            return man;
+            return childTable;
         }
 
         private static int GetAdkDBFor(AdkTables table) {

@@ -168,7 +168,7 @@ namespace BELNOLIO.Adk {
 		/// <summary>
 		/// the connectionstring to the companyfiles (ifthis is sql-version)
 		/// </summary>
-		private static string ODBConnectionString { get; set; }
+		private static string CompanyConnectionString { get; set; }
 
 		#endregion
 
@@ -289,10 +289,10 @@ namespace BELNOLIO.Adk {
 		}
 
 		public static ODBCHelper GetSQLHelper(bool connect = false) {
-			if (string.IsNullOrWhiteSpace(ODBConnectionString)) {
+			if (string.IsNullOrWhiteSpace(CompanyConnectionString)) {
 				throw new Exception("This method requires InitDefaultSQLHelper");
 			}
-			return new ODBCHelper(ODBConnectionString, connect);
+			return new ODBCHelper(CompanyConnectionString, connect);
 		}
 
 		public static void InitCommonFilesHelper(string commonfiles, string ftg, IntegrationSqlAuthModes mode = IntegrationSqlAuthModes.Default, string forcedUser = null, string forcedPassword = null) {
@@ -303,7 +303,7 @@ namespace BELNOLIO.Adk {
 		public static void InitDefaultSQLHelper(string companypath, IntegrationSqlAuthModes mode = IntegrationSqlAuthModes.Default, string forcedUser = null, string forcedPassword = null) {
 			string connectionstring = AdminConnectionString.FromPath(companypath, mode, forcedUser, forcedPassword, false);
 
-			ODBConnectionString = connectionstring;
+			CompanyConnectionString = connectionstring;
 			IsSqlVersion = GetIsSqlVersion(companypath);
 		}
 
@@ -315,9 +315,9 @@ namespace BELNOLIO.Adk {
 		public static string GetCurrentCompanyConnectionString(bool includePW = false) {
 
 			if (includePW) {
-				return ODBConnectionString;
+				return CompanyConnectionString;
 			}
-			return ODBConnectionString.Replace("Password=", "Tokenstring=");
+			return CompanyConnectionString.Replace("Password=", "Tokenstring=");
 		}
 
 		public static bool InstallVismaIntegrationKey(string appname, string subfolder, string path, string parameters, string title, string moduleid, string applinkid, bool removeItem = false) {
@@ -490,8 +490,8 @@ namespace BELNOLIO.Adk {
 					} else {
 						// Om felet finns med i Avendos felhantering, visa det.
 						string strErrorText = new string(' ', 200);
-						int timeout = 0;
-						Api.AdkGetErrorText(ref error, timeout, ref strErrorText, 200);
+						int textType = 0;
+						Api.AdkGetErrorText(ref error, textType, ref strErrorText, 200);
 						errorText = strErrorText;
 					}
 					throw new AdkConnectionException(string.Format("Visma Integration felkod {0}: {1}\r\nFöretagsmapp: {2}\r\nGemensamma filer: {3}", error.lRc, errorText, companyPath, GEMENSAFOLDER));
@@ -566,8 +566,8 @@ namespace BELNOLIO.Adk {
 			result = Api.AdkGetVariant(ref instance, ref exclusive, ref variantString, maxVariantLength, ref avendoPath);
 			if (result.lRc != 0) {
 				string errorText = new string(' ', 200);
-				int timeOut = 0;
-				Api.AdkGetErrorText(ref result, timeOut, ref errorText, 200);
+				int textType = 0;
+				Api.AdkGetErrorText(ref result, textType, ref errorText, 200);
 				throw new AdkConnectionException(string.Format("AdkGetVariant: {0:s}", errorText));
 			}
 			return new VariantModel(variantString, exclusive == 1, instance);

@@ -1478,18 +1478,18 @@ namespace BELNOLIO.Adk.Models
       RowStruct = 0;
 
       int nrows = 0;
-      int index = 0;
+      int rowDataFieldIdx = 0;
 
       var tempRowList = new List<AgreementRow>();
 
-      var s = string.Empty;
+      var parentDoc = string.Empty;
 
-      RowStruct = GetChildRowData(out nrows, out index, out s);
+      RowStruct = GetChildRowData(out nrows, out rowDataFieldIdx, out parentDoc);
 
       for (var i = 0; i < nrows; i++)
       {
         int rowpointer = 0;
-        Api.AdkGetData(adkstruct, index, i, ref rowpointer);
+        Api.AdkGetData(adkstruct, rowDataFieldIdx, i, ref rowpointer);
         var row = new AgreementRow(rowpointer);
         tempRowList.Add(row);
       }

@@ -658,10 +658,10 @@ namespace BELNOLIO.Adk.Models
         /// </summary>
         public void AddRows(int i)
         {
-            var u = Nrows;
+            var oldRowCount = Nrows;
             var nrows = Nrows + i;
             var childData = Api.AdkCreateDataRow(33, nrows);
-            CopyRowsTo(childData, u);
+            CopyRowsTo(childData, oldRowCount);
             Nrows = nrows;
             Api.AdkSetData(adkstruct, 39, childData);
             }
@@ -671,15 +671,15 @@ namespace BELNOLIO.Adk.Models
         /// </summary>
         public virtual void LoadRows()
         {
-            var whereAnd = string.Empty;
+            var parentDoc = string.Empty;
             var rows = new List<BookingRow>();
-            Int32 cntItems, childDataPtr;
-            GetChildRowData(out cntItems, out childDataPtr, out whereAnd);
+            Int32 cntItems, rowDataFieldIdx;
+            GetChildRowData(out cntItems, out rowDataFieldIdx, out parentDoc);
             for (int a = 0; a < cntItems; a++)
             {
                 // caution: here we are getting HANDLE
                 Int32 handle = 0;
-                Api.AdkGetData(adkstruct, childDataPtr, a, ref handle);
+                Api.AdkGetData(adkstruct, rowDataFieldIdx, a, ref handle);
                 var row = new BookingRow(handle);
                 rows.Add(row);
             }

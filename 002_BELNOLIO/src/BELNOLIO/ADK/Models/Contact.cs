@@ -153,12 +153,12 @@ namespace BELNOLIO.Adk.Models
 
                 // make sure we've got the right entry
                 var tmpCusNumber = AsString(3);
-                var tmpAcc = AsString(2);
+                var tmpName = AsString(2);
 
                 var cus = (tmpCusNumber.Trim().ToUpper().CompareTo(cnr.ToUpper()) == 0);
-                var acc = (tmpAcc.Trim().ToUpper().CompareTo(cref.ToUpper()) == 0);
+                var name = (tmpName.Trim().ToUpper().CompareTo(cref.ToUpper()) == 0);
 
-                if (cus && acc)
+                if (cus && name)
                 {
                     retVal = true;
                 }

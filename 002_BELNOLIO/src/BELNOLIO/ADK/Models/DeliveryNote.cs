@@ -159,26 +159,26 @@ namespace BELNOLIO.Adk.Models
 		{
 			int NumberRows = Nrows;
 			int AddedRows = Nrows + i;
-			int RowStruct = Api.AdkCreateDataRow((int)AdkTables.DeliveryNoteRows, AddedRows);
-			CopyRowsTo(RowStruct, NumberRows);
+			int rowBlock = Api.AdkCreateDataRow((int)AdkTables.DeliveryNoteRows, AddedRows);
+			CopyRowsTo(rowBlock, NumberRows);
 
 			Nrows = AddedRows;
 
-			Api.AdkSetData(adkstruct, 14, RowStruct);
+			Api.AdkSetData(adkstruct, 14, rowBlock);
 		}
 
 		public virtual void LoadRows()
 		{
 			RowStruct = 0;
 			int num = 0;
-			int table = 0;
-			string column = string.Empty;
+			int rowDataFieldIdx = 0;
+			string parentDoc = string.Empty;
 			List<DeliveryNoteRow> list = new List<DeliveryNoteRow>();
-			RowStruct = base.GetChildRowData(out num, out table, out column);
+			RowStruct = base.GetChildRowData(out num, out rowDataFieldIdx, out parentDoc);
 			for (int i = 0; i < num; i++)
 			{
 				int rowstruct = 0;
-				Api.AdkGetData(base.adkstruct, table, i, ref rowstruct);
+				Api.AdkGetData(base.adkstruct, rowDataFieldIdx, i, ref rowstruct);
 				DeliveryNoteRow item = new DeliveryNoteRow(rowstruct);
 				list.Add(item);
 			}

@@ -50,20 +50,20 @@ namespace BELNOLIO.Adk.Models {
         public virtual void LoadRows()
         {
             int numChildRows;
-            int childSet;
-            string type;
+            int rowDataFieldIdx;
+            string parentDoc;
 
             List<InvoiceRow> tmp = new List<InvoiceRow>();
 
             //use this handle to lookup foreign key and open appropriate rows
-            GetChildRowData(out numChildRows, out childSet, out type);
+            GetChildRowData(out numChildRows, out rowDataFieldIdx, out parentDoc);
             
             //for each child row that exists
             for (int i = 0; i < numChildRows; i++)
             {
                 //pull the adkstruct
                 int tmpAdkStruct = 0;
-                AdkNet4Wrapper.Api.AdkGetData(adkstruct, childSet, i, ref tmpAdkStruct);
+                AdkNet4Wrapper.Api.AdkGetData(adkstruct, rowDataFieldIdx, i, ref tmpAdkStruct);
 
                 //and wrap it into a new row with it
                 InvoiceRow newRow = new InvoiceRow(tmpAdkStruct);

@@ -75,12 +75,12 @@ namespace BELNOLIO.Adk.Models
             return retVal;
         }
 
-        public bool AdkFindSpecific(string orderno, int p)
+        public bool AdkFindSpecific(string orderno, int packageNumber)
         {
             Reset();
 
             Connection_document = int.Parse(orderno);
-            Package_number = p;
+            Package_number = packageNumber;
 
             ADKERROR err = AdkNet4Wrapper.Api.AdkFindEx(adkstruct, 1);
             switch (err.lRc)
@@ -103,16 +103,16 @@ namespace BELNOLIO.Adk.Models
         public virtual void LoadRows()
         {
             var numberOfRows = 0;
-            var dataRowPtr = 0;
-            var adkStructureName = string.Empty;
+            var rowDataFieldIdx = 0;
+            var parentDoc = string.Empty;
 
-            var ret = GetChildRowData(out numberOfRows, out dataRowPtr, out adkStructureName);
+            var ret = GetChildRowData(out numberOfRows, out rowDataFieldIdx, out parentDoc);
 
             PackageRowModel[] rows = new PackageRowModel[numberOfRows];
             for (int i = 0; i < numberOfRows; i++)
             {
                 var pRowStructure = 0;
-                AdkNet4Wrapper.Api.AdkGetData(adkstruct, dataRowPtr, i, ref pRowStructure);
+                AdkNet4Wrapper.Api.AdkGetData(adkstruct, rowDataFieldIdx, i, ref pRowStructure);
                 var item = new PackageRowModel(pRowStructure);
                 rows[i] = item;
             }

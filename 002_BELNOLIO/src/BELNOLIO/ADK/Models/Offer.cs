@@ -564,9 +564,9 @@ namespace BELNOLIO.Adk.Models
         public void ClearRows(int i)
         {
             int RowCount = i;
-            int NewRowCount = AdkNet4Wrapper.Api.AdkCreateDataRow(5, RowCount);
+            int newDataRow = AdkNet4Wrapper.Api.AdkCreateDataRow(5, RowCount);
             Nrows = RowCount;
-            AdkNet4Wrapper.Api.AdkSetData(this.adkstruct, 103, NewRowCount);
+            AdkNet4Wrapper.Api.AdkSetData(this.adkstruct, 103, newDataRow);
         }
 
         /// <summary>
@@ -1420,18 +1420,18 @@ namespace BELNOLIO.Adk.Models
         public virtual void LoadRows()
         {
             int childCount = 0;
-            int childPtr = 0;
-            string childRef = string.Empty;
+            int rowDataFieldIdx = 0;
+            string parentDoc = string.Empty;
 
             List<OfferRow> theRows = new List<OfferRow>();
 
-            GetChildRowData(out childCount, out childPtr, out childRef);
+            GetChildRowData(out childCount, out rowDataFieldIdx, out parentDoc);
 
             for (int rowIndex = 0; rowIndex < childCount; rowIndex++)
             {
                 int childStructurePtr = 0;
 
-                AdkNet4Wrapper.Api.AdkGetData(this.adkstruct, childPtr, rowIndex, ref childStructurePtr);
+                AdkNet4Wrapper.Api.AdkGetData(this.adkstruct, rowDataFieldIdx, rowIndex, ref childStructurePtr);
 
                 OfferRow onerow = new OfferRow(childStructurePtr);
                 

@@ -501,17 +501,17 @@ namespace BELNOLIO.Adk.Models
             this.RowStruct = 0;
 
             int nrow;
-            int dataField;
-            string listType;
+            int rowDataFieldIdx;
+            string parentDoc;
 
             var newRows = new List<OrderRow>();
             
-            RowStruct = GetChildRowData(out nrow, out dataField, out listType);
+            RowStruct = GetChildRowData(out nrow, out rowDataFieldIdx, out parentDoc);
 
             for (int i = 0; i < nrow; i++)
             {
                 int childPtr = 0;
-                AdkNet4Wrapper.Api.AdkGetData(this.adkstruct, dataField, i, ref childPtr);
+                AdkNet4Wrapper.Api.AdkGetData(this.adkstruct, rowDataFieldIdx, i, ref childPtr);
                 OrderRow childRow = new OrderRow(childPtr);
                 newRows.Add(childRow);
             }
@@ -673,15 +673,15 @@ namespace BELNOLIO.Adk.Models
             this.Find(nr);
             this.LoadRows();
             var rowCount = this.rows.Count();
-            using (var dpart = new BELNOLIO.Adk.Models.Article())
+            using (var article = new BELNOLIO.Adk.Models.Article())
             {
-                dpart.AdkSortOrder = AdkNet4Wrapper.Api.ADK_SORT_ORDER.SORTBY_ARTNR;
+                article.AdkSortOrder = AdkNet4Wrapper.Api.ADK_SORT_ORDER.SORTBY_ARTNR;
 
                 for (int i = 0; i < rowCount; i++)
                 {
-                    if (dpart.AdkNavFind(this.rows[i].Article_number, true, true))
+                    if (article.AdkNavFind(this.rows[i].Article_number, true, true))
                     {
-                        double wt = dpart.Weight;
+                        double wt = article.Weight;
                         result = result + (this.rows[i].QuantityDelivered * wt);
                     }
                 }

@@ -586,16 +586,16 @@ namespace BELNOLIO.Adk.Models
 		public virtual void LoadRows()
 		{
 			int RowCount;
-			int ChildAdkTableHandle;
-			string ChildAdkTableName;
+			int rowDataFieldIdx;
+			string parentDoc;
 
-			int ChildStructHandle = GetChildRowData(out RowCount, out ChildAdkTableHandle, out ChildAdkTableName);
+			int ChildStructHandle = GetChildRowData(out RowCount, out rowDataFieldIdx, out parentDoc);
 
 			var list = new List<SupplierInvoiceRow>();
 			for (int i = 0; i < RowCount; i++)
 			{
 				int rowPointer = 0;
-				Api.AdkGetData(adkstruct, ChildAdkTableHandle, i, ref rowPointer);
+				Api.AdkGetData(adkstruct, rowDataFieldIdx, i, ref rowPointer);
 				SupplierInvoiceRow m = new SupplierInvoiceRow(rowPointer);
 
 				list.Add(m);

@@ -92,14 +92,14 @@ namespace BELNOLIO.Adk.Models
         public virtual void LoadRows()
         {
             int nrChildRows = 0;
-            int parameter = 0;
-            string colName = String.Empty;
+            int rowDataFieldIdx = 0;
+            string parentDoc = String.Empty;
             List<VerificationRow> result = new List<VerificationRow>();
-            GetChildRowData(out nrChildRows, out parameter, out colName);
+            GetChildRowData(out nrChildRows, out rowDataFieldIdx, out parentDoc);
             for (int rowid = 0; rowid < nrChildRows; rowid++)
             {
                 int nStructureRowPointer = 0;
-                Api.AdkGetData(adkstruct, parameter, rowid, ref nStructureRowPointer);
+                Api.AdkGetData(adkstruct, rowDataFieldIdx, rowid, ref nStructureRowPointer);
                 VerificationRow structurerow = new VerificationRow(nStructureRowPointer);
                 result.Add(structurerow);
             }
