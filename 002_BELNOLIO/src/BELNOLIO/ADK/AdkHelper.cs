@@ -510,7 +510,7 @@ namespace BELNOLIO.Adk {
                         }
 
                         HandleError(error);
-                        value = t.ToString();
+                        value = t;
                         break;
 
                     case ADK_FIELD_TYPE.DOUBLE:
@@ -608,7 +608,7 @@ namespace BELNOLIO.Adk {
                 }
 
                 var dlng = 0;
-                ADKERROR aker = Api.AdkGetDate(adkstruct, tsf, ref dlng);
+                Api.AdkGetDate(adkstruct, tsf, ref dlng);
 
                 var v = new string(' ', 20);
                 ADKERROR conversionError = Api.AdkLongToDateTime(dlng, ref v, 20);
@@ -932,7 +932,7 @@ namespace BELNOLIO.Adk {
             int rowCount;
             int rowDataFieldIdx;
             string parentDoc;
-            int structid = GetChildRowData(out rowCount, out rowDataFieldIdx, out parentDoc);
+            GetChildRowData(out rowCount, out rowDataFieldIdx, out parentDoc);
 
             HandleError(AdkNet4Wrapper.Api.AdkDeleteRow(adkstruct, recNo + 1));
         }
@@ -1054,7 +1054,7 @@ namespace BELNOLIO.Adk {
                             flag = bool.Parse(value);
                         }
                         catch (Exception ex) {
-                            throw new Exception("Failed to parse " + value.ToString() + " into boolean." + ex.Message);
+                            throw new Exception("Failed to parse " + value + " into boolean." + ex.Message);
                         }
 
                         int flagAsInt = Convert.ToInt32(flag);
@@ -1180,10 +1180,9 @@ namespace BELNOLIO.Adk {
                 error = Api.AdkSetDate(adkstruct, tsf, vd_lng);
 
                 //Slå upp...
-                int index = 0;
 
                 if (this.GetType() == typeof(PurchasePrice)) {
-                    error = Api.AdkFind2(adkstruct, index);
+                    error = Api.AdkFind2(adkstruct, 0);
                 }
                 else {
                     error = Api.AdkFind(adkstruct);
@@ -1412,7 +1411,6 @@ namespace BELNOLIO.Adk {
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
         public AdkHelper CreateRows(int n) {
-            var adktable = this.adktable;
             var adkrow_table = GetChildTableFor(adktable);
             AdkHelper rowshelper = new AdkHelper(adkrow_table);
 
@@ -1440,8 +1438,6 @@ namespace BELNOLIO.Adk {
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
         public AdkHelper CreateRows(int n, Type tp) {
-            var adktable = this.adktable;
-
             AdkTables rowTable = GetChildTableFor(adktable);
             AdkHelper rowshelper = (AdkHelper)Activator.CreateInstance(tp, new object[] { 0 });
 

@@ -198,12 +198,10 @@ namespace BELNOLIO.Adk {
 				//Ingen fara, vi går vidare...
 			}
 			//Men ... finns det ingen sökväg i Programfilerna, vi måste kolla i registret...
-			string dllPath;
 			using (RegistryKey rKey = Registry.LocalMachine.OpenSubKey(VISMAREGKEY, false)) {
 				if (rKey != null) {
 					if (rKey.GetValue(VISMAKEYCF) != null) {
-						dllPath = rKey.GetValue(VISMAKEYCF).ToString();
-						return dllPath;
+						return rKey.GetValue(VISMAKEYCF).ToString();
 					}
 				}
 				return null;
@@ -229,7 +227,7 @@ namespace BELNOLIO.Adk {
 		public static string GetCompanyName() {
 			using (Prm prm = new Prm()) {
 				prm.AdkNavFirst();
-				return prm.AsString(0);
+				return prm.Name;
 			}
 		}
 
@@ -275,13 +273,11 @@ namespace BELNOLIO.Adk {
 				//Ingen fara, vi går vidare...
 			}
 			//Men ... finns det ingen sökväg i Programfilerna, vi måste kolla i registret...
-			string dllPath;
 			using (RegistryKey rKey = Registry.LocalMachine.OpenSubKey(VISMAREGKEY, false)) {
 
 				if (rKey != null) {
 					if (rKey.GetValue(VISMAKEYPP) != null) {
-						dllPath = rKey.GetValue(VISMAKEYPP).ToString();
-						return dllPath;
+						return rKey.GetValue(VISMAKEYPP).ToString();
 					}
 				}
 				return null;
@@ -296,14 +292,11 @@ namespace BELNOLIO.Adk {
 		}
 
 		public static void InitCommonFilesHelper(string commonfiles, string ftg, IntegrationSqlAuthModes mode = IntegrationSqlAuthModes.Default, string forcedUser = null, string forcedPassword = null) {
-			string connectionstring = AdminConnectionString.FromCommonFilesPath(commonfiles, ftg, mode, forcedUser, forcedPassword);
-			ODBCCommonFilesString = connectionstring;
+			ODBCCommonFilesString = AdminConnectionString.FromCommonFilesPath(commonfiles, ftg, mode, forcedUser, forcedPassword);
 		}
 
 		public static void InitDefaultSQLHelper(string companypath, IntegrationSqlAuthModes mode = IntegrationSqlAuthModes.Default, string forcedUser = null, string forcedPassword = null) {
-			string connectionstring = AdminConnectionString.FromPath(companypath, mode, forcedUser, forcedPassword, false);
-
-			CompanyConnectionString = connectionstring;
+			CompanyConnectionString = AdminConnectionString.FromPath(companypath, mode, forcedUser, forcedPassword, false);
 			IsSqlVersion = GetIsSqlVersion(companypath);
 		}
 
@@ -381,7 +374,7 @@ namespace BELNOLIO.Adk {
 				if (myMenuItem == null) {
 					myMenuItem = xmlDoc.CreateNode(XmlNodeType.Element, "MenuItem", string.Empty);
 					menu.AppendChild(myMenuItem);
-					(myMenuItem as XmlElement).InnerText = title;
+					myMenuItem.InnerText = title;
 				}
 			}
 

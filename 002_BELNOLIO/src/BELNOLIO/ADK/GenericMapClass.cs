@@ -90,15 +90,15 @@ namespace BELNOLIO.Adk {
 					AdkNet4Wrapper.Api.AdkDeleteStruct(adkstruct);
 				}
 			}
-			Array.Clear(GenericMapClass.AdkStructs, 0, 66);
+			Array.Clear(GenericMapClass.AdkStructs, 0, AdkFields.AdkTableCount);
 		}
 
 		/// <summary>
 		/// förbereder ADK-strukturer för mapping
 		/// </summary>
 		static public void Prepare() {
-			GenericMapClass.adkstructs = new int[66];
-			Array.Clear(GenericMapClass.AdkStructs, 0, 66);
+			GenericMapClass.adkstructs = new int[AdkFields.AdkTableCount];
+			Array.Clear(GenericMapClass.AdkStructs, 0, AdkFields.AdkTableCount);
 		}
 
 		static public void RegisterMapClass(GenericMapClass item) {

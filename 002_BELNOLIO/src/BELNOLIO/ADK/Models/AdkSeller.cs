@@ -27,7 +27,7 @@ namespace BELNOLIO.Adk.Models
         {
             get
             {
-                return new Nullable<Boolean>(AsBoolean(2));
+                return AsBoolean(2);
 
             }
             set
@@ -40,7 +40,7 @@ namespace BELNOLIO.Adk.Models
         {
             get
             {
-                return new Nullable<Boolean>(AsBoolean(3));
+                return AsBoolean(3);
             }
 
             set
@@ -53,7 +53,7 @@ namespace BELNOLIO.Adk.Models
         {
             get
             {
-                return new Nullable<Boolean>(AsBoolean(4));
+                return AsBoolean(4);
 
 
             }

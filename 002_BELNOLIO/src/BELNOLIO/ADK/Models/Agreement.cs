@@ -1388,7 +1388,7 @@ namespace BELNOLIO.Adk.Models
     /// </summary>
     public int Offer_number
     {
-      get { return Convert.ToInt32(Document_connection_number1); }
+      get { return Document_connection_number1; }
     }
 
     /// <summary>
@@ -1396,7 +1396,7 @@ namespace BELNOLIO.Adk.Models
     /// </summary>
     public int Invoice_number
     {
-      get { return Convert.ToInt32(Document_connection_number2); }
+      get { return Document_connection_number2; }
     }
 
     /// <summary>
@@ -1404,7 +1404,7 @@ namespace BELNOLIO.Adk.Models
     /// </summary>
     public int Rest_order_number
     {
-      get { return Convert.ToInt32(Document_connection_number3); }
+      get { return Document_connection_number3; }
     }
 
     /// <summary>
@@ -1412,7 +1412,7 @@ namespace BELNOLIO.Adk.Models
     /// </summary>
     public int Original_order_number
     {
-      get { return Convert.ToInt32(Document_connection_number3); }
+      get { return Document_connection_number3; }
     }
     #endregion
 
@@ -1435,7 +1435,6 @@ namespace BELNOLIO.Adk.Models
     /// <param name="i"></param>
     public void AddRows(int i)
     {
-      var old = Nrows;
       var n = Nrows + i;
 
       var rowPtr = Api.AdkCreateDataRow(3, n);
@@ -1556,8 +1555,6 @@ namespace BELNOLIO.Adk.Models
     /// <param name="max">The number of rows you want to delete.</param>
     public void RemoveAllRows(int max)
     {
-      var rows = max;
-
       for (var i = max; i > 0; i--)
       {
         var error = Api.AdkDeleteRow(this.adkstruct, i);

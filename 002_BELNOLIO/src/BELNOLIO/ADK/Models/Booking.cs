@@ -660,7 +660,7 @@ namespace BELNOLIO.Adk.Models
         {
             var oldRowCount = Nrows;
             var nrows = Nrows + i;
-            var childData = Api.AdkCreateDataRow(33, nrows);
+            var childData = Api.AdkCreateDataRow((int)AdkTables.BookingRows, nrows);
             CopyRowsTo(childData, oldRowCount);
             Nrows = nrows;
             Api.AdkSetData(adkstruct, 39, childData);

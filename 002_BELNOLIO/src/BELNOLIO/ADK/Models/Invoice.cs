@@ -25,7 +25,7 @@ namespace BELNOLIO.Adk.Models {
         public void AddRows(int i)
         {
             int new_nrows = this.Nrows + i;            
-            int rows_handler = AdkNet4Wrapper.Api.AdkCreateDataRow(7, new_nrows);            
+            int rows_handler = AdkNet4Wrapper.Api.AdkCreateDataRow((int)AdkTables.Invoicerow, new_nrows);            
             CopyRowsTo(rows_handler, new_nrows - i);
             this.Nrows = new_nrows;
             AdkNet4Wrapper.Api.AdkSetData(adkstruct, 103, rows_handler);
@@ -194,28 +194,28 @@ namespace BELNOLIO.Adk.Models {
         public long? Document_connection_number1
         {
             get {
-                return (long?) this.AsInteger(1);
+                return this.AsInteger(1);
             }
         }
 
         public long? Document_connection_number2
         {
             get {
-                return (long?) this.AsInteger(2);
+                return this.AsInteger(2);
             }
         }
 
         public long? Document_connection_number3
         {
             get {
-                return (long?) this.AsInteger(3);
+                return this.AsInteger(3);
             }
         }
 
         public long? Document_connection_number4
         {
             get {
-                return (long?) this.AsInteger(4);
+                return this.AsInteger(4);
             }
         }
         

@@ -183,7 +183,7 @@ namespace BELNOLIO.Adk.Models
         public int Vat_code
         {
             get { return base.AsInteger(16); }
-            set { this.SetAsString(16, Convert.ToInt32(value).ToString()); }
+            set { this.SetAsString(16, value.ToString()); }
         }
 
         [AdminDBName("RESTN_EJ")]
@@ -419,9 +419,7 @@ namespace BELNOLIO.Adk.Models
         public long GetVatAmountInCents(double percent)
         {
             long amountInCents = this.GetAmountInCents();
-            long taxInCents = Convert.ToInt64(Math.Floor(amountInCents * percent / 100.0));
-
-            return taxInCents;
+            return Convert.ToInt64(Math.Floor(amountInCents * percent / 100.0));
         }
 
         [AdminDBName("ARTTR_FL")]

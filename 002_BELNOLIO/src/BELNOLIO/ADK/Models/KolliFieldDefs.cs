@@ -26,11 +26,11 @@ namespace BELNOLIO.Adk.Models
         {
             var nrows = Nrows + i;
 
-            var dataRow = AdkNet4Wrapper.Api.AdkCreateDataRow(54, nrows);
+            var dataRow = AdkNet4Wrapper.Api.AdkCreateDataRow((int)AdkTables.KolliRows, nrows);
 
             Nrows = nrows;
 
-            var err = AdkNet4Wrapper.Api.AdkSetData(adkstruct, (int)ADK_TOKEN_VALUES.OLEV_KOLLI2_RAD, dataRow);
+            AdkNet4Wrapper.Api.AdkSetData(adkstruct, (int)ADK_TOKEN_VALUES.OLEV_KOLLI2_RAD, dataRow);
         }
 
         public virtual bool AdkNavFindKolli(long ordernr, int radnr)
@@ -106,7 +106,7 @@ namespace BELNOLIO.Adk.Models
             var rowDataFieldIdx = 0;
             var parentDoc = string.Empty;
 
-            var ret = GetChildRowData(out numberOfRows, out rowDataFieldIdx, out parentDoc);
+            GetChildRowData(out numberOfRows, out rowDataFieldIdx, out parentDoc);
 
             PackageRowModel[] rows = new PackageRowModel[numberOfRows];
             for (int i = 0; i < numberOfRows; i++)

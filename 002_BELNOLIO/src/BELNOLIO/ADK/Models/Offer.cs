@@ -435,7 +435,6 @@ namespace BELNOLIO.Adk.Models
         /// <param name="i">The number of rows to add</param>
         public void AddRows(int i)
         {
-            int RowCount = Nrows;
             int NewRowCount = Nrows + i;
 
             int pchild = Api.AdkCreateDataRow(3, NewRowCount);
@@ -564,7 +563,7 @@ namespace BELNOLIO.Adk.Models
         public void ClearRows(int i)
         {
             int RowCount = i;
-            int newDataRow = AdkNet4Wrapper.Api.AdkCreateDataRow(5, RowCount);
+            int newDataRow = AdkNet4Wrapper.Api.AdkCreateDataRow((int)AdkTables.OfferRows, RowCount);
             Nrows = RowCount;
             AdkNet4Wrapper.Api.AdkSetData(this.adkstruct, 103, newDataRow);
         }

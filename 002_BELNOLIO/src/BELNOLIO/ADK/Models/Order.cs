@@ -456,10 +456,9 @@ namespace BELNOLIO.Adk.Models
 
         public void AddRows(int i)
         {
-            var oldRows = this.Nrows;
             var newRows = this.Nrows + i;
 
-            var newDataRow = AdkNet4Wrapper.Api.AdkCreateDataRow(3, newRows);
+            var newDataRow = AdkNet4Wrapper.Api.AdkCreateDataRow((int)AdkTables.Orderrows, newRows);
             this.Nrows = newRows;
 
             AdkNet4Wrapper.Api.AdkSetData(this.adkstruct, 103, newDataRow);
@@ -469,7 +468,7 @@ namespace BELNOLIO.Adk.Models
         {
             var newRows = i;
 
-            var newDataRow = AdkNet4Wrapper.Api.AdkCreateDataRow(3, newRows);
+            var newDataRow = AdkNet4Wrapper.Api.AdkCreateDataRow((int)AdkTables.Orderrows, newRows);
             this.Nrows = newRows;
             AdkNet4Wrapper.Api.AdkSetData(this.adkstruct, 103, newDataRow);
         }
@@ -560,7 +559,6 @@ namespace BELNOLIO.Adk.Models
         public void RemoveAllRows(int max)
         {
             AdkNet4Wrapper.Api.ADKERROR error;
-            var current = max;
 
             for (int i = max; i > 0; i--)
             {

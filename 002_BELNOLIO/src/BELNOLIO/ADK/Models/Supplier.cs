@@ -433,7 +433,7 @@ namespace BELNOLIO.Adk.Models
                 Address1 = Mailing_address,
                 Address2 = Mailing_address2,
                 Address3 = Visiting_address,
-                AddressType = 0,
+                AddressType = (int)Address.AddressTypes.InvoiceAddress,
                 City = City,
                 CountryCode = Code_of_country,
                 CountryName = Country,

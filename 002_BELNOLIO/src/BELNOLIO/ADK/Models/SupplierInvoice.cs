@@ -589,7 +589,7 @@ namespace BELNOLIO.Adk.Models
 			int rowDataFieldIdx;
 			string parentDoc;
 
-			int ChildStructHandle = GetChildRowData(out RowCount, out rowDataFieldIdx, out parentDoc);
+			GetChildRowData(out RowCount, out rowDataFieldIdx, out parentDoc);
 
 			var list = new List<SupplierInvoiceRow>();
 			for (int i = 0; i < RowCount; i++)
@@ -605,11 +605,9 @@ namespace BELNOLIO.Adk.Models
 
 		public void AddRows(int i)
 		{
-			int OldValue = Nrows;
-
 			int newValue = Nrows + i;
 
-			int new_row = Api.AdkCreateDataRow(9, newValue);
+			int new_row = Api.AdkCreateDataRow((int)AdkTables.SupplierInvoicerows, newValue);
 			Nrows = newValue;
 			Api.AdkSetData(adkstruct, 36, new_row);
 		}
@@ -617,7 +615,7 @@ namespace BELNOLIO.Adk.Models
 		public void ClearRows(int count)
 		{
 			int newValue = count;
-			int new_row = Api.AdkCreateDataRow(9, newValue);
+			int new_row = Api.AdkCreateDataRow((int)AdkTables.SupplierInvoicerows, newValue);
 			Nrows = newValue;
 			Api.AdkSetData(adkstruct, 36, new_row);
 
@@ -625,7 +623,6 @@ namespace BELNOLIO.Adk.Models
 
 		public void RemoveAllRows(int max)
 		{
-			var curCount = max;
 			for (int i = max; i > 0; i--)
 			{
 				Api.ADKERROR retVal = Api.AdkDeleteRow(adkstruct, i);

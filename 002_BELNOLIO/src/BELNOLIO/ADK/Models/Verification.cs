@@ -58,7 +58,7 @@ namespace BELNOLIO.Adk.Models
         {
             int currentRows = Nrows;
             int newrows = Nrows + i;
-            int nRowPointer = Api.AdkCreateDataRow(66, newrows);
+            int nRowPointer = Api.AdkCreateDataRow((int)AdkTables.VerificationRows, newrows);
             CopyRowsTo(nRowPointer, currentRows);
             Nrows = newrows;
             Api.AdkSetData(adkstruct, 14, nRowPointer);            
