@@ -318,12 +318,12 @@ namespace BildDokument.Tests
         {
             Assert.Equal(new[] { "EUP", "KRT", "PKT" }, PackageTypesHelper.GetPackageTypes().Select(p => p.Code));
 
-            Prm2Helper.SetSerieFlagInPrm2();
+            Prm2Helper.CheckSerieFlagInPrm2();
             using (ODBCHelper sql = AdkUtils.GetSQLHelper())
             {
                 sql.GetAsTable("update prm2 set serienr = ?", 0);
             }
-            Assert.Contains("serienummer", Assert.Throws<Exception>(() => Prm2Helper.SetSerieFlagInPrm2()).Message);
+            Assert.Contains("serienummer", Assert.Throws<Exception>(() => Prm2Helper.CheckSerieFlagInPrm2()).Message);
 
             Assert.True(PathHelper.IsUNC(@"\\server\share"));
             Assert.False(PathHelper.IsUNC(company));

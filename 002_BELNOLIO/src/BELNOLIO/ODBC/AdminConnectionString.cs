@@ -51,7 +51,6 @@ namespace BELNOLIO.ODBC
                 }
                 catch (Exception conex)
                 {
-                    string Message = "Fel när vi försökte ansluta till Sql-servern: " + conex.Message;
                 errorMessage = conex.Message;
                 return false;
                 }
@@ -161,8 +160,7 @@ namespace BELNOLIO.ODBC
                 }
                 catch (Exception ex)
                 {
-                    string Message = "Fel när inställningar lästes från " + ini + ": " + ex.Message;
-                    throw new Exception(Message);
+                    throw new Exception("Fel när inställningar lästes från " + ini + ": " + ex.Message);
                 }
 
                 // An empty server selects the file-database provider pointed at the company
@@ -331,8 +329,7 @@ namespace BELNOLIO.ODBC
                     }
                     catch (Exception exUNCPath)
                     {
-                        string Message = "Fel när Host skulle hämtas ur " + path + ": " + exUNCPath.Message;
-                        throw new Exception(Message);
+                        throw new Exception("Fel när Host skulle hämtas ur " + path + ": " + exUNCPath.Message);
                     }
                 }
 
@@ -343,8 +340,7 @@ namespace BELNOLIO.ODBC
                 // Every failure, including the rewrapped Uri error, is wrapped once more, so
                 // callers see a message chain that starts with "Fel när servernamnet skulle tas
                 // fram".
-                string Message = "Fel när servernamnet skulle tas fram: " + ex.Message;
-                throw new Exception(Message);
+                throw new Exception("Fel när servernamnet skulle tas fram: " + ex.Message);
             }
         }
 

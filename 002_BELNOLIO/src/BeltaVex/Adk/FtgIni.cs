@@ -16,7 +16,7 @@ namespace BeltaVex.Adk
         public const string DS_PASSWORD = "DPPassword";
         public const string DS_SERVER = "DBInstance";
         public const string DS_USER = "DPUser";
-        public const string FT_INI_COMPANY_EXCLUSIVE = "Exclusive";
+        public const string FTG_INI_COMPANY_EXCLUSIVE = "Exclusive";
 
         public const string FTG_INI_BUILD_SERVICE = "Byggtjanst";
         public const string FTG_INI_BUILD_SERVICE_ACTIVE = "Active";

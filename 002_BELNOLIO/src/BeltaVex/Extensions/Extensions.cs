@@ -40,15 +40,15 @@ namespace BeltaVex.Extensions
                 return;
                 }
 
-            AutoTrunc2(sourceObject, name, val == null ? string.Empty : val);
+            SetTruncated(sourceObject, name, val == null ? string.Empty : val);
             }
 
         public static void AutoTrunc(this AdkModel sourceObject, string name, string val)
             {
-            AutoTrunc2(sourceObject, name, val == null ? string.Empty : val);
+            SetTruncated(sourceObject, name, val == null ? string.Empty : val);
             }
 
-        static void AutoTrunc2(this AdkModel sourceObject, string name, string val)
+        static void SetTruncated(this AdkModel sourceObject, string name, string val)
             {
             try
                 {
@@ -70,7 +70,7 @@ namespace BeltaVex.Extensions
                 }
             catch (Exception e)
                 {
-                throw new Exception("Failed on property " + sourceObject.GetType().Name.ToString() + "." + name + ".", e);
+                throw new Exception("Failed on property " + sourceObject.GetType().Name + "." + name + ".", e);
                 }
             }
         }
@@ -105,8 +105,8 @@ namespace BeltaVex.Extensions
 
         public static Dictionary<string, LanguageLookupModel> ToDictCode(this BELNOLIO.Adk.Models.Language model)
             {
-            List<LanguageLookupModel> vv = model.GetAll();
-            return vv.Where(w => !string.IsNullOrEmpty(w.Code)).GroupBy(w => (w.Code ?? string.Empty).ToUpper()).Select(y => y.First()).ToDictionary(d => (d.Code ?? string.Empty).ToUpper(), d => d);
+            List<LanguageLookupModel> list = model.GetAll();
+            return list.Where(w => !string.IsNullOrEmpty(w.Code)).GroupBy(w => (w.Code ?? string.Empty).ToUpper()).Select(y => y.First()).ToDictionary(d => (d.Code ?? string.Empty).ToUpper(), d => d);
             }
         }
 
@@ -115,9 +115,9 @@ namespace BeltaVex.Extensions
         public static Dictionary<string, ProfitCentreLM> ToDictCode(this BELNOLIO.Adk.Models.ProfitCentre model)
         {
            
-            List<ProfitCentreLM> vv = ProfitCentreHelper<ProfitCentreLM>.GetAll(model);
+            List<ProfitCentreLM> list = ProfitCentreHelper<ProfitCentreLM>.GetAll(model);
 
-            return vv.Where(w => !string.IsNullOrEmpty(w.Code)).GroupBy(w => (w.Code ?? string.Empty).ToUpper()).Select(y => y.First()).ToDictionary(d => (d.Code ?? string.Empty).ToUpper(), d => d);
+            return list.Where(w => !string.IsNullOrEmpty(w.Code)).GroupBy(w => (w.Code ?? string.Empty).ToUpper()).Select(y => y.First()).ToDictionary(d => (d.Code ?? string.Empty).ToUpper(), d => d);
         }
 
         public static List<ProfitCentreLM> GetAll(this BELNOLIO.Adk.Models.ProfitCentre model)
@@ -136,17 +136,17 @@ namespace BeltaVex.Extensions
             bool loop = model.AdkNavFirst();
             while (loop)
                 {
-                BookingYearLM tt = new BookingYearLM(model);
+                BookingYearLM item = new BookingYearLM(model);
                 loop = model.AdkNavNext(1);
-                retval.Add(tt);
+                retval.Add(item);
                 }
             return retval;
             }
 
         public static Dictionary<string, BookingYearLM> ToDictCode(this BookingYear model)
             {
-            List<BookingYearLM> vv = model.GetAll();
-            return vv.Where(w => !string.IsNullOrEmpty(w.Id)).GroupBy(w => (w.Id ?? string.Empty).ToUpper()).Select(y => y.First()).ToDictionary(d => (d.Id ?? string.Empty).ToUpper(), d => d);
+            List<BookingYearLM> list = model.GetAll();
+            return list.Where(w => !string.IsNullOrEmpty(w.Id)).GroupBy(w => (w.Id ?? string.Empty).ToUpper()).Select(y => y.First()).ToDictionary(d => (d.Id ?? string.Empty).ToUpper(), d => d);
             }
         }
 
@@ -176,9 +176,9 @@ namespace BeltaVex.Extensions
             bool loop = model.AdkNavFirst();
             while (loop)
                 {
-                SellerLM tt = new SellerLM(model);
+                SellerLM item = new SellerLM(model);
                 loop = model.AdkNavNext(1);
-                retval.Add(tt);
+                retval.Add(item);
                 }
             return retval;
             }
@@ -186,23 +186,23 @@ namespace BeltaVex.Extensions
 
         public static List<SellerLM> GetAllSellers(this BELNOLIO.Adk.Models.Seller model)
             {
-            List<SellerLM> cCustomerLem = GetAll(model);
-            return cCustomerLem.Where(w => w.IsSeller).ToList();
+            List<SellerLM> sellers = GetAll(model);
+            return sellers.Where(w => w.IsSeller).ToList();
             }
 
 
 
         public static List<SellerLM> GetAllRefs(this BELNOLIO.Adk.Models.Seller model)
             {
-            List<SellerLM> cCustomerLem = GetAll(model);
-            return cCustomerLem.Where(w => w.IsReference).ToList();
+            List<SellerLM> sellers = GetAll(model);
+            return sellers.Where(w => w.IsReference).ToList();
             }
 
         public static Dictionary<string, SellerLM> ToDictCode(this BELNOLIO.Adk.Models.Seller model)
             {
-            List<SellerLM> cCustomerLem = model.GetAll();
+            List<SellerLM> sellers = model.GetAll();
 
-            return cCustomerLem.Where(w => !string.IsNullOrEmpty(w.Code)).GroupBy(w => (w.Code ?? string.Empty).ToUpper()).Select(y => y.First()).ToDictionary(d => (d.Code ?? string.Empty).ToUpper(), d => d);
+            return sellers.Where(w => !string.IsNullOrEmpty(w.Code)).GroupBy(w => (w.Code ?? string.Empty).ToUpper()).Select(y => y.First()).ToDictionary(d => (d.Code ?? string.Empty).ToUpper(), d => d);
             }
         }
 
@@ -240,17 +240,17 @@ namespace BeltaVex.Extensions
             bool loop = model.AdkNavFirst();
             while (loop)
                 {
-                DispatcherLM tt = new DispatcherLM(model);
+                DispatcherLM item = new DispatcherLM(model);
                 loop = model.AdkNavNext(1);
-                retval.Add(tt);
+                retval.Add(item);
                 }
             return retval;
             }
 
         public static Dictionary<string, DispatcherLM> ToDictCode(this BELNOLIO.Adk.Models.Dispatcher model)
             {
-            List<DispatcherLM> vv = model.GetAll();
-            return vv.Where(w => !string.IsNullOrEmpty(w.Code)).GroupBy(w => (w.Code ?? string.Empty).ToUpper()).Select(y => y.First()).ToDictionary(d => (d.Code ?? string.Empty).ToUpper(), d => d);
+            List<DispatcherLM> list = model.GetAll();
+            return list.Where(w => !string.IsNullOrEmpty(w.Code)).GroupBy(w => (w.Code ?? string.Empty).ToUpper()).Select(y => y.First()).ToDictionary(d => (d.Code ?? string.Empty).ToUpper(), d => d);
             }
         
         [Obsolete("This method is wronglynamed use ToDictOurCustomerNo instead")]
@@ -261,8 +261,8 @@ namespace BeltaVex.Extensions
         
         public static Dictionary<string, DispatcherLM> ToDictOurCustomerNo(this BELNOLIO.Adk.Models.Dispatcher model)
             {
-            List<DispatcherLM> vv = model.GetAll();
-            return vv.Where(w => !string.IsNullOrEmpty(w.OurCustomerNo)).GroupBy(w => (w.OurCustomerNo ?? string.Empty).ToUpper()).Select(y => y.First()).ToDictionary(d => (d.OurCustomerNo ?? string.Empty).ToUpper(), d => d);
+            List<DispatcherLM> list = model.GetAll();
+            return list.Where(w => !string.IsNullOrEmpty(w.OurCustomerNo)).GroupBy(w => (w.OurCustomerNo ?? string.Empty).ToUpper()).Select(y => y.First()).ToDictionary(d => (d.OurCustomerNo ?? string.Empty).ToUpper(), d => d);
             }
         }
 
@@ -290,23 +290,23 @@ namespace BeltaVex.Extensions
              bool loop = model.AdkNavFirst();
              while (loop)
                  {
-                 CountryLM tt = new CountryLM(model);
+                 CountryLM item = new CountryLM(model);
                  loop = model.AdkNavNext(1);
-                 retval.Add(tt);
+                 retval.Add(item);
                  }
              return retval;
              }
 
         public static Dictionary<string, CountryLM> ToDictCode(this BELNOLIO.Adk.Models.Country model)
            {
-             List<CountryLM> vv = model.GetAll();
-             return vv.Where(w => !string.IsNullOrEmpty(w.Code)).GroupBy(w => (w.Code ?? string.Empty).ToUpper()).Select(y => y.First()).ToDictionary(d => (d.Code ?? string.Empty).ToUpper(), d => d);
+             List<CountryLM> list = model.GetAll();
+             return list.Where(w => !string.IsNullOrEmpty(w.Code)).GroupBy(w => (w.Code ?? string.Empty).ToUpper()).Select(y => y.First()).ToDictionary(d => (d.Code ?? string.Empty).ToUpper(), d => d);
             }
 
         public static Dictionary<string, CountryLM> ToDictISO(this BELNOLIO.Adk.Models.Country model)
         {
-            List<CountryLM> vv = model.GetAll();
-            return vv.Where(w => !string.IsNullOrEmpty(w.ISO)).GroupBy(w => (w.ISO ?? string.Empty).ToUpper()).Select(y => y.First()).ToDictionary(d => (d.ISO ?? string.Empty).ToUpper(), d => d);
+            List<CountryLM> list = model.GetAll();
+            return list.Where(w => !string.IsNullOrEmpty(w.ISO)).GroupBy(w => (w.ISO ?? string.Empty).ToUpper()).Select(y => y.First()).ToDictionary(d => (d.ISO ?? string.Empty).ToUpper(), d => d);
         }
     }
 

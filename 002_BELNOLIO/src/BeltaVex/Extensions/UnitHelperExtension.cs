@@ -73,7 +73,7 @@ namespace BeltaVex.Extensions
         public UnitLookupModel(Unit model)
         {
             this.ISO = model.ISO;
-            this.Decimals = Convert.ToInt32(model.Decimals);
+            this.Decimals = model.Decimals;
             this.Code = model.Code;
             this.Text = model.Text;
         }

@@ -16,9 +16,9 @@ namespace BeltaVex.Helpers
                 var rslt = a.AdkNavFirst();
                 while (rslt)
                 {
-                    var tracc = new T();
-                    (tracc as IAccountCacheModel).CreateFrom(a);
-                    ret.Add(tracc);
+                    var item = new T();
+                    (item as IAccountCacheModel).CreateFrom(a);
+                    ret.Add(item);
                     rslt = a.AdkNavNext(1);
                 }
             }
@@ -33,9 +33,9 @@ namespace BeltaVex.Helpers
                 var rslt = a.AdkNavFirst();
                 while (rslt)
                 {
-                    var tracc = new T();
-                    (tracc as IAccountCacheModel).CreateFrom(a);
-                    ret.Add(tracc);
+                    var item = new T();
+                    (item as IAccountCacheModel).CreateFrom(a);
+                    ret.Add(item);
                     rslt = a.AdkNavNext(1);
                 }
             }
@@ -53,9 +53,9 @@ namespace BeltaVex.Helpers
                 var rslt = a.AdkNavFind(yearStr, true, true);
                 while (rslt && a.Season_id.Trim() == yearStr)
                 {
-                    var tracc = new T();
-                    (tracc as IAccountCacheModel).CreateFrom(a);
-                    ret.Add(tracc);
+                    var item = new T();
+                    (item as IAccountCacheModel).CreateFrom(a);
+                    ret.Add(item);
                     rslt = a.AdkNavNext(1);
                 }
             }
@@ -69,9 +69,9 @@ namespace BeltaVex.Helpers
                 var rslt = a.AdkNavFind(Account, true, true);
                 if (rslt)
                 {
-                    var tracc = new T();
-                    (tracc as IAccountCacheModel).CreateFrom(a);
-                    return tracc;
+                    var item = new T();
+                    (item as IAccountCacheModel).CreateFrom(a);
+                    return item;
                 }
                 else
                 {
@@ -103,9 +103,9 @@ namespace BeltaVex.Helpers
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     var row = dt.Rows[i];
-                    var tracc = new T();
-                    (tracc as IAccountCacheModel).CreateFrom(row);
-                    ret.Add(tracc);
+                    var item = new T();
+                    (item as IAccountCacheModel).CreateFrom(row);
+                    ret.Add(item);
                 }
             }
             return ret;

@@ -20,14 +20,14 @@ namespace BeltaVex.Helpers
             using (BookingYear model = new BookingYear())
             {
                 model.AdkSortOrder = AdkNet4Wrapper.Api.ADK_SORT_ORDER.BY_BOOKING_YEAR_CODE;
-                bool finished = model.AdkNavFirst();
-                while (finished)
+                bool hasMore = model.AdkNavFirst();
+                while (hasMore)
                 {
                     var t = (T)Activator.CreateInstance(typeof(T));
                     (t as IBookingYearCacheModel).CreateFrom(model);
 
                     ls.Add(t);
-                    finished = model.AdkNavNext(1);
+                    hasMore = model.AdkNavNext(1);
                 }
             }
             return ls;

@@ -68,7 +68,7 @@ namespace BeltaVex.Helpers
         {
             var ls = new List<T>();
 
-            for (var finished = adkmodel.AdkNavFirst(); finished; finished = adkmodel.AdkNavNext(1))
+            for (var hasMore = adkmodel.AdkNavFirst(); hasMore; hasMore = adkmodel.AdkNavNext(1))
             {
                 var t = (T)Activator.CreateInstance(typeof(T));
                 (t as ICurrencyCache).CreateFrom(adkmodel);

@@ -32,7 +32,7 @@ namespace BeltaVex.Helpers
         public static List<T> Get(DiscountAgreement model)
         {
             var ls = new List<T>();
-            for (var finished = model.AdkNavFirst(); finished; finished = model.AdkNavNext(1))
+            for (var hasMore = model.AdkNavFirst(); hasMore; hasMore = model.AdkNavNext(1))
             {
                 var t = (T)Activator.CreateInstance(typeof(T));
                 (t as IDiscountAgreementModel).CreateFrom(model);
@@ -52,13 +52,13 @@ namespace BeltaVex.Helpers
             {
                 string query = BELNOLIO.Helpers.ODBC.ODBCHelperExtension.ToSQL(typeof(BELNOLIO.Adk.Models.DiscountAgreement));
 
-                using (DataTable orders = odbcHelper.GetAsTable(query))
+                using (DataTable rows = odbcHelper.GetAsTable(query))
                 {
-                    for (int orderinx = 0; orderinx < orders.Rows.Count; orderinx++)
+                    for (int i = 0; i < rows.Rows.Count; i++)
                     {
-                        DataRow orderRow = orders.Rows[orderinx];
+                        DataRow row = rows.Rows[i];
                         var t = (T)Activator.CreateInstance(typeof(T));
-                        (t as IDiscountAgreementModel).CreateFrom(orderRow);
+                        (t as IDiscountAgreementModel).CreateFrom(row);
 
                         ls.Add(t);
                     }
@@ -77,13 +77,13 @@ namespace BeltaVex.Helpers
             {
                 string query = BELNOLIO.Helpers.ODBC.ODBCHelperExtension.ToSQL(typeof(BELNOLIO.Adk.Models.DiscountAgreement), cond);
 
-                using (DataTable orders = odbcHelper.GetAsTable(query))
+                using (DataTable rows = odbcHelper.GetAsTable(query))
                 {
-                    for (int orderinx = 0; orderinx < orders.Rows.Count; orderinx++)
+                    for (int i = 0; i < rows.Rows.Count; i++)
                     {
-                        DataRow orderRow = orders.Rows[orderinx];
+                        DataRow row = rows.Rows[i];
                         var t = (T)Activator.CreateInstance(typeof(T));
-                        (t as IDiscountAgreementModel).CreateFrom(orderRow);
+                        (t as IDiscountAgreementModel).CreateFrom(row);
 
                         ls.Add(t);
                     }

@@ -39,7 +39,7 @@ namespace BeltaVex.Helpers
         public static List<T> Get(CustomerDiscountRow model)
         {
             var ls = new List<T>();
-            for (var finished = model.AdkNavFirst(); finished; finished = model.AdkNavNext(1))
+            for (var hasMore = model.AdkNavFirst(); hasMore; hasMore = model.AdkNavNext(1))
             {
                 var t = (T)Activator.CreateInstance(typeof(T));
                 (t as IDiscountAgreementModelRow).CreateFrom(model);
@@ -59,13 +59,13 @@ namespace BeltaVex.Helpers
             {
                 string query = BELNOLIO.Helpers.ODBC.ODBCHelperExtension.ToSQL(typeof(BELNOLIO.Adk.Models.CustomerDiscountRow));
 
-                using (DataTable orders = odbcHelper.GetAsTable(query))
+                using (DataTable rows = odbcHelper.GetAsTable(query))
                 {
-                    for (int orderinx = 0; orderinx < orders.Rows.Count; orderinx++)
+                    for (int i = 0; i < rows.Rows.Count; i++)
                     {
-                        DataRow orderRow = orders.Rows[orderinx];
+                        DataRow row = rows.Rows[i];
                         var t = (T)Activator.CreateInstance(typeof(T));
-                        (t as IDiscountAgreementModelRow).CreateFrom(orderRow);
+                        (t as IDiscountAgreementModelRow).CreateFrom(row);
 
                         ls.Add(t);
                     }
@@ -84,13 +84,13 @@ namespace BeltaVex.Helpers
             {
                 string query = BELNOLIO.Helpers.ODBC.ODBCHelperExtension.ToSQL(typeof(BELNOLIO.Adk.Models.CustomerDiscountRow), cond);
 
-                using (DataTable orders = odbcHelper.GetAsTable(query))
+                using (DataTable rows = odbcHelper.GetAsTable(query))
                 {
-                    for (int orderinx = 0; orderinx < orders.Rows.Count; orderinx++)
+                    for (int i = 0; i < rows.Rows.Count; i++)
                     {
-                        DataRow orderRow = orders.Rows[orderinx];
+                        DataRow row = rows.Rows[i];
                         var t = (T)Activator.CreateInstance(typeof(T));
-                        (t as IDiscountAgreementModelRow).CreateFrom(orderRow);
+                        (t as IDiscountAgreementModelRow).CreateFrom(row);
 
                         ls.Add(t);
                     }

@@ -47,47 +47,46 @@ namespace BeltaVex.Helpers
         public static void MapTableRowTo(System.Data.DataRow dataRow, object v)
             {
             Type type = v.GetType();
-            List<string> fields = new List<string>();
             PropertyInfo[] props = type.GetProperties();
-            foreach (PropertyInfo propinfoa in props)
+            foreach (PropertyInfo prop in props)
                 {
                 try
                     {
-                    object[] attrs1 = propinfoa.GetCustomAttributes(typeof(BELNOLIO.Adk.Attributes.ConnectedFieldAttribute), true);
-                    if (attrs1 == null || attrs1.Length < 1)
+                    object[] connectedFieldAttrs = prop.GetCustomAttributes(typeof(BELNOLIO.Adk.Attributes.ConnectedFieldAttribute), true);
+                    if (connectedFieldAttrs == null || connectedFieldAttrs.Length < 1)
                         {
                         continue;
                         }
 
-                    BELNOLIO.Adk.Attributes.ConnectedFieldAttribute ring = (BELNOLIO.Adk.Attributes.ConnectedFieldAttribute)attrs1[0];
-                    if (ring.Child == null)
+                    BELNOLIO.Adk.Attributes.ConnectedFieldAttribute connectedField = (BELNOLIO.Adk.Attributes.ConnectedFieldAttribute)connectedFieldAttrs[0];
+                    if (connectedField.Child == null)
                         {
                         continue;
                         }
 
-                    Type type_dataRow = ring.Child;
+                    Type type_dataRow = connectedField.Child;
                     if (!data.ContainsKey(type_dataRow))
                         {
                         continue;
                         }
                     InfoSubContainer infoSub;
-                    if (!data[type_dataRow].Coupl.TryGetValue(ring.Nm, out infoSub))
+                    if (!data[type_dataRow].Couplings.TryGetValue(connectedField.Nm, out infoSub))
                         {
                         continue;
 
                         }
                     object partvalue = dataRow[infoSub.GetKey()];
-                    Type thistype = propinfoa.PropertyType;
+                    Type thistype = prop.PropertyType;
                     //set value
                     if (thistype == typeof(string))
                         {
                         if (partvalue == DBNull.Value)
                             {
-                            propinfoa.SetValue(v, string.Empty, null);
+                            prop.SetValue(v, string.Empty, null);
                             }
                         else
                             {
-                            propinfoa.SetValue(v, partvalue.ToString().TrimEnd(), null);
+                            prop.SetValue(v, partvalue.ToString().TrimEnd(), null);
                             }
                         continue;
 
@@ -101,7 +100,7 @@ namespace BeltaVex.Helpers
                             }
                         else
                             {
-                            propinfoa.SetValue(v, Convert.ToDouble(partvalue), null);
+                            prop.SetValue(v, Convert.ToDouble(partvalue), null);
                             }
                         continue;
                         }
@@ -113,7 +112,7 @@ namespace BeltaVex.Helpers
                             }
                         else
                             {
-                            propinfoa.SetValue(v, Convert.ToDouble(partvalue), null);
+                            prop.SetValue(v, Convert.ToDouble(partvalue), null);
                             }
                         continue;
                         }
@@ -126,7 +125,7 @@ namespace BeltaVex.Helpers
                             }
                         else
                             {
-                            propinfoa.SetValue(v, Convert.ToDecimal(partvalue), null);
+                            prop.SetValue(v, Convert.ToDecimal(partvalue), null);
                             }
                         continue;
                         }
@@ -138,7 +137,7 @@ namespace BeltaVex.Helpers
                             }
                         else
                             {
-                            propinfoa.SetValue(v, Convert.ToDecimal(partvalue), null);
+                            prop.SetValue(v, Convert.ToDecimal(partvalue), null);
                             }
                         continue;
                         }
@@ -151,7 +150,7 @@ namespace BeltaVex.Helpers
                             }
                         else
                             {
-                            propinfoa.SetValue(v, Convert.ToInt32(partvalue), null);
+                            prop.SetValue(v, Convert.ToInt32(partvalue), null);
                             }
                         continue;
                         }
@@ -163,7 +162,7 @@ namespace BeltaVex.Helpers
                             }
                         else
                             {
-                            propinfoa.SetValue(v, Convert.ToInt32(partvalue), null);
+                            prop.SetValue(v, Convert.ToInt32(partvalue), null);
                             }
                         continue;
                         }
@@ -175,7 +174,7 @@ namespace BeltaVex.Helpers
                             }
                         else
                             {
-                            propinfoa.SetValue(v, Convert.ToInt64(partvalue), null);
+                            prop.SetValue(v, Convert.ToInt64(partvalue), null);
                             }
                         continue;
                         }
@@ -183,11 +182,11 @@ namespace BeltaVex.Helpers
                         {
                         if (partvalue == DBNull.Value)
                             {
-                            propinfoa.SetValue(v, null, null);
+                            prop.SetValue(v, null, null);
                             }
                         else
                             {
-                            propinfoa.SetValue(v, Convert.ToInt64(partvalue), null);
+                            prop.SetValue(v, Convert.ToInt64(partvalue), null);
                             }
                         continue;
                         }
@@ -196,11 +195,11 @@ namespace BeltaVex.Helpers
                         {
                         if (partvalue == DBNull.Value)
                             {
-                            propinfoa.SetValue(v, new DateTime(1899, 12, 31), null);
+                            prop.SetValue(v, new DateTime(1899, 12, 31), null);
                             }
                         else
                             {
-                            propinfoa.SetValue(v, Convert.ToDateTime(partvalue), null);
+                            prop.SetValue(v, Convert.ToDateTime(partvalue), null);
                             }
                         continue;
                         }
@@ -208,11 +207,11 @@ namespace BeltaVex.Helpers
                     {
                         if (partvalue == DBNull.Value)
                         {
-                            propinfoa.SetValue(v, null, null);
+                            prop.SetValue(v, null, null);
                         }
                         else
                         {
-                            propinfoa.SetValue(v, Convert.ToDateTime(partvalue), null);
+                            prop.SetValue(v, Convert.ToDateTime(partvalue), null);
                         }
                         continue;
                     }
@@ -224,7 +223,7 @@ namespace BeltaVex.Helpers
                             }
                         else
                             {
-                            propinfoa.SetValue(v, Convert.ToBoolean(partvalue), null);
+                            prop.SetValue(v, Convert.ToBoolean(partvalue), null);
                             }
                         continue;
                         }
@@ -236,44 +235,44 @@ namespace BeltaVex.Helpers
                             }
                         else
                             {
-                            propinfoa.SetValue(v, Convert.ToBoolean(partvalue), null);
+                            prop.SetValue(v, Convert.ToBoolean(partvalue), null);
                             }
                         continue;
                         }
                     }
                 catch (Exception e)
                     {
-                    throw new Exception("Failed on property " + propinfoa.Name, e);
+                    throw new Exception("Failed on property " + prop.Name, e);
                     }
                 }
 
-            return; ;
+            return;
             }
 
         public static List<string> GetSQLFields(Type type)
             {
             List<string> fields = new List<string>();
             PropertyInfo[] props = type.GetProperties();
-            foreach (PropertyInfo propinfoa in props)
+            foreach (PropertyInfo prop in props)
                 {
-                object[] attrs1 = propinfoa.GetCustomAttributes(typeof(BELNOLIO.Adk.Attributes.ConnectedFieldAttribute), true);
-                if (attrs1 == null || attrs1.Length < 1)
+                object[] connectedFieldAttrs = prop.GetCustomAttributes(typeof(BELNOLIO.Adk.Attributes.ConnectedFieldAttribute), true);
+                if (connectedFieldAttrs == null || connectedFieldAttrs.Length < 1)
                     {
                     continue;
                     }
 
-                BELNOLIO.Adk.Attributes.ConnectedFieldAttribute ring = (BELNOLIO.Adk.Attributes.ConnectedFieldAttribute)attrs1[0];
-                if (ring.Child == null)
+                BELNOLIO.Adk.Attributes.ConnectedFieldAttribute connectedField = (BELNOLIO.Adk.Attributes.ConnectedFieldAttribute)connectedFieldAttrs[0];
+                if (connectedField.Child == null)
                     {
                     continue;
                     }
-                Type type_dataRow = ring.Child;
+                Type type_dataRow = connectedField.Child;
                 if (!data.ContainsKey(type_dataRow))
                     {
                     continue;
                     }
                 InfoSubContainer infoSub;
-                if (!data[type_dataRow].Coupl.TryGetValue(ring.Nm, out infoSub))
+                if (!data[type_dataRow].Couplings.TryGetValue(connectedField.Nm, out infoSub))
                     {
                     continue;
 
@@ -291,7 +290,7 @@ namespace BeltaVex.Helpers
                 fields.Add(strSQlOne);
                 }
 
-            return fields; ;
+            return fields;
             }
 
         private static Dictionary<Type, InfoContainer> data = new Dictionary<Type, InfoContainer>();
@@ -300,9 +299,9 @@ namespace BeltaVex.Helpers
             {
             Type T { get; set; }
 
-            internal void Add(InfoSubContainer infcItem) { Coupl.Add(infcItem.PropertyName, infcItem); }
+            internal void Add(InfoSubContainer infcItem) { Couplings.Add(infcItem.PropertyName, infcItem); }
 
-            public Dictionary<string, SQLFieldsHelper.InfoSubContainer> Coupl = new Dictionary<string, SQLFieldsHelper.InfoSubContainer>();
+            public Dictionary<string, SQLFieldsHelper.InfoSubContainer> Couplings = new Dictionary<string, SQLFieldsHelper.InfoSubContainer>();
             }
 
         public class InfoSubContainer
@@ -323,35 +322,35 @@ namespace BeltaVex.Helpers
                 PropertyInfo[] props = type.GetProperties();
                 foreach (var prop in props)
                     {
-                    object[] attrs1 = prop.GetCustomAttributes(typeof(BELNOLIO.Adk.Attributes.ConnectedFieldAttribute), true);
-                    if (attrs1 == null || attrs1.Length < 1)
+                    object[] connectedFieldAttrs = prop.GetCustomAttributes(typeof(BELNOLIO.Adk.Attributes.ConnectedFieldAttribute), true);
+                    if (connectedFieldAttrs == null || connectedFieldAttrs.Length < 1)
                         {
                         continue;
                         }
 
-                    BELNOLIO.Adk.Attributes.ConnectedFieldAttribute ring = (BELNOLIO.Adk.Attributes.ConnectedFieldAttribute)attrs1[0];
-                    if (ring.Child == null)
+                    BELNOLIO.Adk.Attributes.ConnectedFieldAttribute connectedField = (BELNOLIO.Adk.Attributes.ConnectedFieldAttribute)connectedFieldAttrs[0];
+                    if (connectedField.Child == null)
                         {
                         continue;
                         }
-                    if (data.ContainsKey(ring.Child))
+                    if (data.ContainsKey(connectedField.Child))
                         {
                         continue;
                         }
                     InfoContainer infoc = new InfoContainer();
-                    data.Add(ring.Child, infoc);
+                    data.Add(connectedField.Child, infoc);
                     string table = string.Empty;
-                    object[] attrs2 = ring.Child.GetCustomAttributes(typeof(BELNOLIO.Adk.Attributes.AdminDBTableNameAttribute), true);
-                    if (attrs2 != null && attrs2.Length > 0)
+                    object[] tableNameAttrs = connectedField.Child.GetCustomAttributes(typeof(BELNOLIO.Adk.Attributes.AdminDBTableNameAttribute), true);
+                    if (tableNameAttrs != null && tableNameAttrs.Length > 0)
                         {
-                        BELNOLIO.Adk.Attributes.AdminDBTableNameAttribute ring3 = (BELNOLIO.Adk.Attributes.AdminDBTableNameAttribute)attrs2[0];
-                        table = ring3.TableName;
+                        BELNOLIO.Adk.Attributes.AdminDBTableNameAttribute tableNameAttr = (BELNOLIO.Adk.Attributes.AdminDBTableNameAttribute)tableNameAttrs[0];
+                        table = tableNameAttr.TableName;
                         }
                     //now loop subProperties to the Attribute
-                    foreach (var eprop in ring.Child.GetProperties())
+                    foreach (var eprop in connectedField.Child.GetProperties())
                     {
-                        var Attrss = eprop.GetCustomAttributes(typeof(BELNOLIO.Adk.Attributes.AdminDBNameAttribute), true);
-                        if (Attrss == null || Attrss.Length < 1)
+                        var dbNameAttrs = eprop.GetCustomAttributes(typeof(BELNOLIO.Adk.Attributes.AdminDBNameAttribute), true);
+                        if (dbNameAttrs == null || dbNameAttrs.Length < 1)
                             continue;
 
                         object[] attrSince = eprop.GetCustomAttributes(typeof(BELNOLIO.Adk.Attributes.AdminSinceAttribute), true);
@@ -361,20 +360,20 @@ namespace BeltaVex.Helpers
                                 continue;
                         }
                         string fieldtable = table;
-                        object[] attrs5 = eprop.GetCustomAttributes(typeof(BELNOLIO.Adk.Attributes.AdminDBTableNameAttribute), true);
-                        if (attrs5 != null && attrs5.Length > 0)
+                        object[] fieldTableNameAttrs = eprop.GetCustomAttributes(typeof(BELNOLIO.Adk.Attributes.AdminDBTableNameAttribute), true);
+                        if (fieldTableNameAttrs != null && fieldTableNameAttrs.Length > 0)
                         {
-                            BELNOLIO.Adk.Attributes.AdminDBTableNameAttribute ring6 = (BELNOLIO.Adk.Attributes.AdminDBTableNameAttribute)attrs5[0];
-                            if (!string.IsNullOrWhiteSpace(ring6.TableName))
+                            BELNOLIO.Adk.Attributes.AdminDBTableNameAttribute fieldTableNameAttr = (BELNOLIO.Adk.Attributes.AdminDBTableNameAttribute)fieldTableNameAttrs[0];
+                            if (!string.IsNullOrWhiteSpace(fieldTableNameAttr.TableName))
                             {
-                                fieldtable = ring6.TableName;
+                                fieldtable = fieldTableNameAttr.TableName;
                             }
                         }
-                        BELNOLIO.Adk.Attributes.AdminDBNameAttribute ring8 = (BELNOLIO.Adk.Attributes.AdminDBNameAttribute)Attrss[0];
+                        BELNOLIO.Adk.Attributes.AdminDBNameAttribute dbNameAttr = (BELNOLIO.Adk.Attributes.AdminDBNameAttribute)dbNameAttrs[0];
                         
-                            if (!string.IsNullOrWhiteSpace(ring8.DbName) && !string.IsNullOrWhiteSpace(fieldtable))
+                            if (!string.IsNullOrWhiteSpace(dbNameAttr.DbName) && !string.IsNullOrWhiteSpace(fieldtable))
                         {
-                            var infoSub = new InfoSubContainer() { Table = fieldtable, FieldName = ring8.DbName, PropertyName = eprop.Name };
+                            var infoSub = new InfoSubContainer() { Table = fieldtable, FieldName = dbNameAttr.DbName, PropertyName = eprop.Name };
                             infoc.Add(infoSub);
                         }
                     }

@@ -64,8 +64,7 @@ namespace BeltaVex.Helpers
             }
             catch (Exception e)
             {
-                var t = "Fel när UNC-sökväg skulle tas fram från " + path + " som inte verkar vara någon logisk disk i windows. Prova att använda UNC-sökväg (\\\\<servernamn>\\...) istället. Fel: " + e.Message;
-                throw new Exception(t);
+                throw new Exception("Fel när UNC-sökväg skulle tas fram från " + path + " som inte verkar vara någon logisk disk i windows. Prova att använda UNC-sökväg (\\\\<servernamn>\\...) istället. Fel: " + e.Message);
             }
         }
     }

@@ -14,7 +14,7 @@ namespace BeltaVex.Helpers
         /// Checks that the serial number column is turned on in the company settings.
         /// Throws if it is turned off.
         /// </summary>
-        public static void SetSerieFlagInPrm2()
+        public static void CheckSerieFlagInPrm2()
         {
             using (var dt = new DataTable("prm2"))
             {

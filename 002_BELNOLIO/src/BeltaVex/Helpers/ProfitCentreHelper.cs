@@ -13,7 +13,7 @@ namespace BeltaVex.Helpers
         public static List<T> GetAll(ProfitCentre model)
         {
             var ls = new List<T>();
-            for (var finished = model.AdkNavFirst(); finished; finished = model.AdkNavNext(1))
+            for (var hasMore = model.AdkNavFirst(); hasMore; hasMore = model.AdkNavNext(1))
             {
                 var t = (T)Activator.CreateInstance(typeof(T));
                 (t as IProfitCentreModel).CreateFrom(model);

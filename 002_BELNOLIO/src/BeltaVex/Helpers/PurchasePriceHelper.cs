@@ -33,7 +33,7 @@ namespace BeltaVex.Helpers
         public static List<T> Get(PurchasePrice model)
         {        
             var ls = new List<T>();
-            for (var finished = model.AdkNavFirst(); finished; finished = model.AdkNavNext(1))
+            for (var hasMore = model.AdkNavFirst(); hasMore; hasMore = model.AdkNavNext(1))
             {
                 var t = (T)Activator.CreateInstance(typeof(T));
                 (t as IPurchasePriceItemModel).CreateFrom(model);
@@ -53,13 +53,13 @@ namespace BeltaVex.Helpers
             {
                 string query = BELNOLIO.Helpers.ODBC.ODBCHelperExtension.ToSQL(typeof(BELNOLIO.Adk.Models.PurchasePrice));
 
-                using (DataTable orders = odbcHelper.GetAsTable(query))
+                using (DataTable rows = odbcHelper.GetAsTable(query))
                 {
-                    for (int orderinx = 0; orderinx < orders.Rows.Count; orderinx++)
+                    for (int i = 0; i < rows.Rows.Count; i++)
                     {
-                        DataRow orderRow = orders.Rows[orderinx];
+                        DataRow row = rows.Rows[i];
                         var t = (T)Activator.CreateInstance(typeof(T));
-                        (t as IPurchasePriceItemModel).CreateFrom(orderRow);
+                        (t as IPurchasePriceItemModel).CreateFrom(row);
 
                         ls.Add(t);
                     }
@@ -87,13 +87,13 @@ namespace BeltaVex.Helpers
                     query = BELNOLIO.Helpers.ODBC.ODBCHelperExtension.ToSQL(typeof(BELNOLIO.Adk.Models.PurchasePrice), cond, extra, join);
                 }
 
-                using (DataTable orders = odbcHelper.GetAsTable(query))
+                using (DataTable rows = odbcHelper.GetAsTable(query))
                 {
-                    for (int orderinx = 0; orderinx < orders.Rows.Count; orderinx++)
+                    for (int i = 0; i < rows.Rows.Count; i++)
                     {
-                        DataRow orderRow = orders.Rows[orderinx];
+                        DataRow row = rows.Rows[i];
                         var t = (T)Activator.CreateInstance(typeof(T));
-                        (t as IPurchasePriceItemModel).CreateFrom(orderRow);
+                        (t as IPurchasePriceItemModel).CreateFrom(row);
 
                         ls.Add(t);
                     }

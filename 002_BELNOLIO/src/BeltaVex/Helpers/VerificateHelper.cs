@@ -34,8 +34,7 @@ namespace BeltaVex.Helpers
             var sum = accTrans.Where(w => (profitcentre == null || profitcentre == (w.ProfitCentre ?? string.Empty).ToUpper())
                 && (project == null || project == (w.Project ?? string.Empty).ToUpper())
                 ).Sum(q => q.Amount)/100d;
-            var res =  start + sum;
-            return res;
+            return start + sum;
             
         }
         public VerificateTransaction[] GetTransactionsToDate(DateTime date)
@@ -102,7 +101,7 @@ namespace BeltaVex.Helpers
 
         public void CreateFrom(BELNOLIO.Adk.Models.Account a)
         {
-            StartingBalance = (double)a.Balance;
+            StartingBalance = a.Balance;
             Active = a.Active;
             AccountNo = a.AccountCode;
             Name = a.AccountName;
@@ -133,11 +132,10 @@ namespace BeltaVex.Helpers
 
             profitcentre = profitcentre?.ToUpper();
             project = project?.ToUpper();
-            VerificateTransaction[] qwe = Transactions.Where(w => w.Account == account 
+            return Transactions.Where(w => w.Account == account 
                 && (profitcentre == null ||profitcentre == (w.ProfitCentre??string.Empty).ToUpper())
                 && (project == null || project == (w.Project??string.Empty).ToUpper())
-                ).ToArray();
-            return qwe.Sum(q=>q.Amount);
+                ).ToArray().Sum(q=>q.Amount);
         }
 
         public VerificateTransaction[] GetTransactionsForPeriod(DateTime start, DateTime end)
@@ -185,16 +183,16 @@ namespace BeltaVex.Helpers
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     var row = dt.Rows[i];
-                    VerificateTransaction dr = new VerificateTransaction ();
+                    VerificateTransaction tr = new VerificateTransaction ();
 
-                    dr.YearId = (row["aar_id"] == DBNull.Value ? string.Empty : row["aar_id"].ToString()).Trim();
-                    dr.Account = (row["konto"] == DBNull.Value ? string.Empty : row["konto"].ToString()).Trim();
-                    dr.Amount = row["belopp"] == DBNull.Value ? 0 : System.Convert.ToDouble(row["belopp"]);
-                    dr.ProfitCentre = (row["resenh"] == DBNull.Value ? string.Empty : row["resenh"].ToString()).Trim();
-                    dr.Project = (row["projekt"] == DBNull.Value ? string.Empty : row["projekt"].ToString()).Trim();
-                    dr.TransDate = row["datum"] == DBNull.Value ? DateTime.MinValue : System.Convert.ToDateTime(row["datum"]);
+                    tr.YearId = (row["aar_id"] == DBNull.Value ? string.Empty : row["aar_id"].ToString()).Trim();
+                    tr.Account = (row["konto"] == DBNull.Value ? string.Empty : row["konto"].ToString()).Trim();
+                    tr.Amount = row["belopp"] == DBNull.Value ? 0 : System.Convert.ToDouble(row["belopp"]);
+                    tr.ProfitCentre = (row["resenh"] == DBNull.Value ? string.Empty : row["resenh"].ToString()).Trim();
+                    tr.Project = (row["projekt"] == DBNull.Value ? string.Empty : row["projekt"].ToString()).Trim();
+                    tr.TransDate = row["datum"] == DBNull.Value ? DateTime.MinValue : System.Convert.ToDateTime(row["datum"]);
 
-                    transactions.Add(dr);
+                    transactions.Add(tr);
                 }
             }
             return transactions.ToArray();

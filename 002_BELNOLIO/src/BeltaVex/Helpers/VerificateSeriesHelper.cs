@@ -19,14 +19,14 @@ namespace BeltaVex.Helpers
             using (var model = new VerificateSeries())
             {
                 model.AdkSortOrder = AdkNet4Wrapper.Api.ADK_SORT_ORDER.BY_VERIFICATION_NUMBER;
-                bool finished = model.AdkNavFirst();
-                while (finished)
+                bool hasMore = model.AdkNavFirst();
+                while (hasMore)
                 {
                     var t = (T)Activator.CreateInstance(typeof(T));
                     (t as IVerSeriesCacheModel).CreateFrom(model);
 
                     ls.Add(t);
-                    finished = model.AdkNavNext(1);
+                    hasMore = model.AdkNavNext(1);
                 }
             }
             return ls;

@@ -18,15 +18,14 @@ namespace BELNOLIO.Helpers.ODBC
 {
     public static class ODBCHelperExtension
     {
-        public static string ToSQL(this Type t, string cond = null, Tuple<string, string>[] projection = null, string join = null, bool projectionly = false)
+        public static string ToSQL(this Type t, string cond = null, Tuple<string, string>[] projection = null, string join = null, bool projectiononly = false)
         {
             if (!t.IsSubclassOf(typeof(AdkModel)))
             {
                 throw new NotSupportedException("The class must inherit from AdkModel");
             }
 
-            var properties = t.GetProperties(BindingFlags.Public | BindingFlags.Instance);
-            var proj = t.Projection(projection, projectionly);
+            var proj = t.Projection(projection, projectiononly);
             var tablename = t.TableName();
 
             if (tablename == null)
@@ -117,12 +116,10 @@ namespace BELNOLIO.Helpers.ODBC
                 var attrs = prop.GetCustomAttributes(true);
                 foreach (Object attr in attrs)
                 {
-                    AdminDBNameAttribute authAttr = attr as AdminDBNameAttribute;
-                    if (authAttr != null)
+                    AdminDBNameAttribute dbNameAttr = attr as AdminDBNameAttribute;
+                    if (dbNameAttr != null)
                     {
-                        string propName = prop.Name;
-                        string auth = authAttr.DbName;
-                        dd.Add(propName, auth);
+                        dd.Add(prop.Name, dbNameAttr.DbName);
                     }
                 }
             }
@@ -140,10 +137,10 @@ namespace BELNOLIO.Helpers.ODBC
             var attrs = t.GetCustomAttributes(true);
             foreach (Object attr in attrs)
             {
-                AdminDBTableNameAttribute authAttr = attr as AdminDBTableNameAttribute;
-                if (authAttr != null)
+                AdminDBTableNameAttribute tableNameAttr = attr as AdminDBTableNameAttribute;
+                if (tableNameAttr != null)
                 {
-                    return authAttr.TableName;
+                    return tableNameAttr.TableName;
                 }
             }
 
