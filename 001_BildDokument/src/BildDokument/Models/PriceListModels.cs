@@ -57,10 +57,6 @@ namespace BildDokument.Models
         }
     }
 
-    public class PriceListGroupItemModel : List<PriceListItemModel>
-    {
-    }
-
     public class ArticleCustom1Data
     {
         public string Pricelist { get; set; }
